@@ -1,0 +1,17 @@
+// A replacement of the Infragistics members this code calls: the plain enums of
+// Infragistics.Win. Only the values the code uses.
+namespace Infragistics.Win
+{
+    public enum DefaultableBoolean { Default, True, False }
+    public enum GradientStyle { Default, None, GlassBottom20, GlassTop20 }
+    public enum EmbeddableElementDisplayStyle { Default, Office2007 }
+    public enum DropDownStyle { Default, DropDown, DropDownList }
+    public enum ButtonDisplayStyle { Always, OnMouseEnter }
+    public enum GlyphStyle { Default, Office2007 }
+    public enum ToolTipDisplayStyle { Default, Office2007 }
+    public enum ToolTipImage { None, Info }
+}
+
+namespace Infragistics.Win.UltraWinTree
+{
+}
