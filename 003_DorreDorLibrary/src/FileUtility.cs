@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using DorreDor.ZipFile.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 
 namespace DorreDor.Library
 {
@@ -87,6 +87,7 @@ namespace DorreDor.Library
 						if (!IsInsideFolder(fullDirectory, baseFolder))
 							throw(new InvalidDataException("Archive entry lies outside the extraction folder"));
 						Directory.CreateDirectory(fullDirectory);
+						if (fileName != String.Empty) fileName = Path.Combine(fullDirectory, fileName);
 					}
 					else
 					{

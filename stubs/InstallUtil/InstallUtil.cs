@@ -1,6 +1,6 @@
 // Stand-in for the installer host (installutil). Mono's installutil never sets
 // Installer.Context, so the installer actions could not read their parameters there.
-// Usage: mono InstallUtil.exe [/u] /key=value ... path/to/assembly.dll
+// Usage: mono InstallUtil.exe [/u] /key=value ... path/to/assembly.dll (the assembly comes last)
 // It builds an InstallContext from the /key=value arguments plus assemblypath (the assembly's
 // full path) and runs Install, or Uninstall with /u, of each [RunInstaller(true)] Installer.
 using System;
@@ -20,14 +20,14 @@ namespace InstallUtil
             bool uninstall = false;
             string assemblyPath = null;
             List<string> parameters = new List<string>();
-            foreach (string arg in args)
+            for (int i = 0; i < args.Length; i++)
             {
-                if (arg == "/u" || arg == "/uninstall")
+                if (args[i] == "/u" || args[i] == "/uninstall")
                     uninstall = true;
-                else if (arg.StartsWith("/"))
-                    parameters.Add(arg);
+                else if (i < args.Length - 1)
+                    parameters.Add(args[i]);
                 else
-                    assemblyPath = Path.GetFullPath(arg);
+                    assemblyPath = Path.GetFullPath(args[i]);
             }
             if (assemblyPath == null)
             {
@@ -35,7 +35,15 @@ namespace InstallUtil
                 return 2;
             }
             parameters.Add("/assemblypath=" + assemblyPath);
-            InstallContext context = new InstallContext(null, parameters.ToArray());
+            // Mono's InstallContext does not parse a command line into its parameters, so they are
+            // filled in here.
+            InstallContext context = new InstallContext();
+            foreach (string parameter in parameters)
+            {
+                int equals = parameter.IndexOf('=');
+                if (equals > 1)
+                    context.Parameters[parameter.Substring(1, equals - 1)] = parameter.Substring(equals + 1);
+            }
 
             Assembly assembly = Assembly.LoadFrom(assemblyPath);
             try
