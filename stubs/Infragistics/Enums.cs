@@ -14,4 +14,7 @@ namespace Infragistics.Win
 
 namespace Infragistics.Win.UltraWinTree
 {
+    // The code imports this namespace but uses none of its types; a namespace exists for an
+    // importing assembly only when it holds a type.
+    internal enum Unused { }
 }
