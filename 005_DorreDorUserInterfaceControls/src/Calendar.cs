@@ -436,10 +436,10 @@ namespace DorreDor.UserInterface.Controls
 			else
 			{
 				int xx = e.X - this.dayStartingLeft;
-				if (xx < 0 || xx > widthPerDay*7) return;
+				if (xx < 0 || xx >= widthPerDay*7) return;
 				int yy = e.Y - this.dayStartingTop;
 				// Clicks left of or beyond the seven columns, or below the six rows, are ignored.
-				if (yy < 0 || yy > 6*15) return;
+				if (yy < 0 || yy >= 6*15) return;
 			
 				int row = yy/DAY_HEIGHT;
 				int col = xx/this.widthPerDay;

@@ -6,7 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing;
 
 using DorreDor.Library;
-using DorreDor.Themes;
+using DorreDor.UserInterface.Themes;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
@@ -90,8 +90,8 @@ namespace DorreDor.UserInterface.Controls
 
         private void RaiseViewSelectionChanged(ControlPanelView view)
         {
-            if (ViewSelectionChanged != null)
-                ViewSelectionChanged(this, new ViewChangedEventArgs(view));
+            if (viewChanged != null)
+                viewChanged(this, new ViewChangedEventArgs(view));
         }
 
         
@@ -399,29 +399,29 @@ namespace DorreDor.UserInterface.Controls
 
         private void RaiseAppointmentAction(DateTime selectedDate)
         {
-            if (AppointmentAction != null)
+            if (appointmentActionSelected != null)
             {
-                AppointmentAction(this, new AppointmentEventArgs(selectedDate));
+                appointmentActionSelected(this, new AppointmentEventArgs(selectedDate));
             }
         }
 
         private void RaiseCancelledAppointmentClick(IUIAppointment appointment)
         {
-            if (AppointmentAction != null)
+            if (appointmentActionSelected != null)
             {
                 // A click on a cancelled entry is reported as EditAppointment for that
                 // appointment, not as a separate action.
-                AppointmentAction(this, new AppointmentEventArgs(UserInterface.Controls.AppointmentAction.EditAppointment, appointment));
+                appointmentActionSelected(this, new AppointmentEventArgs(UserInterface.Controls.AppointmentAction.EditAppointment, appointment));
             }
         }
 
         private void RaiseDueAppointmentClick(PictureLinkLabel linkLabel, IUIAppointment appointment)
         {
-            if (AppointmentAction != null)
+            if (appointmentActionSelected != null)
             {
                 // The clicked label is passed as the sender instead of this control, so handlers
                 // can position something next to that label.
-                AppointmentAction(linkLabel, new AppointmentEventArgs(UserInterface.Controls.AppointmentAction.DueAppointment, appointment));
+                appointmentActionSelected(linkLabel, new AppointmentEventArgs(UserInterface.Controls.AppointmentAction.DueAppointment, appointment));
             }
         }
 
@@ -475,9 +475,9 @@ namespace DorreDor.UserInterface.Controls
 
         public void RaiseAppointmentAction(AppointmentAction appointmentAction)
         {
-            if (AppointmentAction != null)
+            if (appointmentActionSelected != null)
             {
-                AppointmentAction(this, new AppointmentEventArgs(appointmentAction));
+                appointmentActionSelected(this, new AppointmentEventArgs(appointmentAction));
             }
         }
 
@@ -509,8 +509,8 @@ namespace DorreDor.UserInterface.Controls
                 lblDuration.Data = "";
                 lblClientData.Text = "";
                 toolTips.SetUltraToolTip(lblClientData, null);
-                lblClientPhone.Text = "";
-                lblClientMobile.Text = "";
+                lblClientPhone.Data = "";
+                lblClientMobile.Data = "";
                 lblCreatedBy.Data = "";
                 lblRoom.Data = "";
                 pnlAppointments.Groups["AppointmentDetails"].Visible = false;
@@ -835,14 +835,14 @@ namespace DorreDor.UserInterface.Controls
                 if (chkChartNoShows.Checked) appointmentStaauses.Add(AppointmentStatus.NoShow);
 
                 Object dataValue = null;
-                // The category value is only read for category charts. For client charts it stays
-                // null when nothing is selected.
+                // The category value is only read for category charts. It stays null when nothing
+                // is selected.
                 if (chartType == ChartType.ClientCategoryAnalysis)
                 {
                     if (cboAnalysisCategory.SelectedItem != null)
                         dataValue = cboAnalysisCategory.SelectedItem.DataValue;
                 }
-                else if (chartType == ChartType.ProductCategoryAnalysis)
+                else if (chartType == ChartType.ProductCategoryAnalysis && cboProductAnalysisCategory.SelectedItem != null)
                     dataValue = cboProductAnalysisCategory.SelectedItem.DataValue;
 
                 // The date field is only used by client category analysis and is null otherwise.
@@ -863,8 +863,8 @@ namespace DorreDor.UserInterface.Controls
         /// </summary>
         private void OnAnalysisActionSelected()
         {
-            if (AnalysisActionSelected != null)            
-                AnalysisActionSelected(this, this.AnalysisEventArgs);            
+            if (analysisActionSelected != null)            
+                analysisActionSelected(this, this.AnalysisEventArgs);            
         }
 
         #endregion
@@ -932,8 +932,8 @@ namespace DorreDor.UserInterface.Controls
 
         private void RaiseTaskActionSelected(TaskAction taskAction)
         {
-            if (TaskActionSelected != null)
-                TaskActionSelected(this, new TaskEventArgs(taskAction));
+            if (taskActionSelected != null)
+                taskActionSelected(this, new TaskEventArgs(taskAction));
         }
 
 
@@ -998,7 +998,7 @@ namespace DorreDor.UserInterface.Controls
                         optTaskReminderDoneToday.Checked = true;
                         break;
                     case TaskReminderPeriod.DoneThisWeek:
-                        optTaskReminderThisWeek.Checked = true;
+                        optTaskReminderDoneThisWeek.Checked = true;
                         break;
                     case TaskReminderPeriod.DoneLastWeek:
                         optTaskReminderDoneLastWeek.Checked = true;

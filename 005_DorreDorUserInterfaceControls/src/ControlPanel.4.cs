@@ -66,9 +66,7 @@ namespace DorreDor.UserInterface.Controls
 		/// <remarks>The RaiseClientActionSelected event is raised for all actions</remarks>
 		public void ClientEnableAction(ClientAction action, bool enabled, bool visible) 
 		{
-			// CreateClient and EditClient both drive lnkClientEdit, so the last call for either
-			// action wins for that link. Actions without a case, such as GetFilter, are silently
-			// ignored.
+			// Actions without a case, such as GetFilter, are silently ignored.
 			switch (action) 
 			{
 				case ClientAction.CreateAppointment:
@@ -76,8 +74,8 @@ namespace DorreDor.UserInterface.Controls
 					this.lnkClientNewAppointment.Visible = visible;
 					break;
 				case ClientAction.CreateClient:
-					this.lnkClientEdit.Enabled = enabled;
-					this.lnkClientEdit.Visible = visible;
+					this.lnkClientCreate.Enabled = enabled;
+					this.lnkClientCreate.Visible = visible;
 					break;
 				case ClientAction.EditClient:
 					this.lnkClientEdit.Enabled = enabled;
@@ -129,7 +127,7 @@ namespace DorreDor.UserInterface.Controls
 					this.lnkClientNewAppointment.Enabled = enabled;
 					break;
 				case ClientAction.CreateClient:
-					this.lnkClientEdit.Enabled = enabled;
+					this.lnkClientCreate.Enabled = enabled;
 					break;
 				case ClientAction.EditClient:
 					this.lnkClientEdit.Enabled = enabled;
@@ -248,8 +246,8 @@ namespace DorreDor.UserInterface.Controls
 		{
 			// The delegate is read from the field twice. If it were unsubscribed between the check
 			// and the call, the call would fail.
-			if (this.l != null) 
-				this.l(this, new ClientEventArgs(clientAction));
+			if (this.clientActionSelected != null) 
+				this.clientActionSelected(this, new ClientEventArgs(clientAction));
 		}
 
 		/// <summary>
@@ -259,8 +257,8 @@ namespace DorreDor.UserInterface.Controls
 		/// <param name="columnFilter">the column filter being affected</param>
 		private void RaiseClientActionSelected(ClientAction clientAction, ClientColumnFilter columnFilter) 
 		{
-			if (this.l != null) 
-				this.l(this, new ClientEventArgs(clientAction, columnFilter));
+			if (this.clientActionSelected != null) 
+				this.clientActionSelected(this, new ClientEventArgs(clientAction, columnFilter));
 		}
 
 		private void lnkClientCreate_Click(object sender, System.EventArgs e) 
@@ -538,27 +536,26 @@ namespace DorreDor.UserInterface.Controls
 			if (columnFilter == null) 
 				return;
 			this.cboProductOperator.Items.Clear();
-			// Product operator items are added as their text only, with no enum data value. The
-			// cast to ColumnFilterOperator in cboProductOperator_SelectedIndexChanged relies on
-			// how the combo stores these items.
-			this.cboProductOperator.Items.Add(ClientColumnFilter.GetOperatorText(ColumnFilterOperator.Default));
+			// Each operator item stores the enum as its data value, so
+			// cboProductOperator_SelectedIndexChanged can cast it back.
+			this.cboProductOperator.Items.Add(ColumnFilterOperator.Default, ClientColumnFilter.GetOperatorText(ColumnFilterOperator.Default));
 			// NUMBER columns have no case here, so numeric product columns get only the Default
 			// operator.
 			switch (columnFilter.Type) 
 			{
 				case ColumnDataType.TEXT:
 				case ColumnDataType.FULL_TEXT:
-					this.cboProductOperator.Items.Add(ClientColumnFilter.GetOperatorText(ColumnFilterOperator.Equals));
-					this.cboProductOperator.Items.Add(ClientColumnFilter.GetOperatorText(ColumnFilterOperator.GreaterThanOrEqual));
-					this.cboProductOperator.Items.Add(ClientColumnFilter.GetOperatorText(ColumnFilterOperator.LessThanOrEqual));
-					this.cboProductOperator.Items.Add(ClientColumnFilter.GetOperatorText(ColumnFilterOperator.NotEqual));
+					this.cboProductOperator.Items.Add(ColumnFilterOperator.Equals, ClientColumnFilter.GetOperatorText(ColumnFilterOperator.Equals));
+					this.cboProductOperator.Items.Add(ColumnFilterOperator.GreaterThanOrEqual, ClientColumnFilter.GetOperatorText(ColumnFilterOperator.GreaterThanOrEqual));
+					this.cboProductOperator.Items.Add(ColumnFilterOperator.LessThanOrEqual, ClientColumnFilter.GetOperatorText(ColumnFilterOperator.LessThanOrEqual));
+					this.cboProductOperator.Items.Add(ColumnFilterOperator.NotEqual, ClientColumnFilter.GetOperatorText(ColumnFilterOperator.NotEqual));
 					break;
 				case ColumnDataType.DATE:
-					this.cboProductOperator.Items.Add(ClientColumnFilter.GetOperatorText(ColumnFilterOperator.Equals));
-					this.cboProductOperator.Items.Add(ClientColumnFilter.GetOperatorText(ColumnFilterOperator.GreaterThanOrEqual));
-					this.cboProductOperator.Items.Add(ClientColumnFilter.GetOperatorText(ColumnFilterOperator.LessThanOrEqual));
-					this.cboProductOperator.Items.Add(ClientColumnFilter.GetOperatorText(ColumnFilterOperator.NotEqual));
-					this.cboProductOperator.Items.Add(ClientColumnFilter.GetOperatorText(ColumnFilterOperator.FreeListSearch));
+					this.cboProductOperator.Items.Add(ColumnFilterOperator.Equals, ClientColumnFilter.GetOperatorText(ColumnFilterOperator.Equals));
+					this.cboProductOperator.Items.Add(ColumnFilterOperator.GreaterThanOrEqual, ClientColumnFilter.GetOperatorText(ColumnFilterOperator.GreaterThanOrEqual));
+					this.cboProductOperator.Items.Add(ColumnFilterOperator.LessThanOrEqual, ClientColumnFilter.GetOperatorText(ColumnFilterOperator.LessThanOrEqual));
+					this.cboProductOperator.Items.Add(ColumnFilterOperator.NotEqual, ClientColumnFilter.GetOperatorText(ColumnFilterOperator.NotEqual));
+					this.cboProductOperator.Items.Add(ColumnFilterOperator.FreeListSearch, ClientColumnFilter.GetOperatorText(ColumnFilterOperator.FreeListSearch));
 					break;
 			}
 			// Raise event ProductAction selected allowing outside methods to retrieve
@@ -592,10 +589,9 @@ namespace DorreDor.UserInterface.Controls
 		/// <param name="productAction">the action of the button that was selected</param>
 		private void RaiseProductActionSelected(ProductAction productAction) 
 		{
-			// The same check-then-invoke pattern is used as for the client event. It uses field k
-			// instead of l.
-			if (this.k != null) 
-				this.k(this, new ProductEventArgs(productAction));
+			// The same check-then-invoke pattern is used as for the client event.
+			if (this.productActionSelected != null) 
+				this.productActionSelected(this, new ProductEventArgs(productAction));
 		}
 
 		/// <summary>
@@ -605,8 +601,8 @@ namespace DorreDor.UserInterface.Controls
 		/// <param name="columnFilter">the column filter being affected</param>
 		private void RaiseProductActionSelected(ProductAction productAction, ClientColumnFilter columnFilter) 
 		{
-			if (this.k != null) 
-				this.k(this, new ProductEventArgs(productAction, columnFilter));
+			if (this.productActionSelected != null) 
+				this.productActionSelected(this, new ProductEventArgs(productAction, columnFilter));
 		}
 
 		private void lnkProductClearFilter_Click(object sender, System.EventArgs e)

@@ -212,7 +212,7 @@ namespace DorreDor.UserInterface.Controls
 			if (DaySelected != null)
 			{
 				DateEventArgs Dea = new DateEventArgs (selectedDay); 
-				DaySelected (selectedDay, Dea);
+				DaySelected (dayChanged, Dea);
 			}
 		}
 		private void RaiseDayUnselected (SelectedDay dayChanged, DayOfWeek unselectedDay)
@@ -273,10 +273,9 @@ namespace DorreDor.UserInterface.Controls
 				lblDate.Text = NextDateToDisplay.Day.ToString();
 				lblDate.Tag = NextDateToDisplay;
 				// The focus is only set while it is still null, so it carries over month changes.
-				// Only the day number is compared, so the first cell whose day equals today's day
-				// number wins, whichever month that cell shows.
+				// It goes to the cell with today's day number in the displayed month.
 				if (focusedLabel == null)
-					if (NextDateToDisplay.Day  == DateTime.Today.Day)
+					if (NextDateToDisplay.Day  == DateTime.Today.Day && NextDateToDisplay.Month == monthToDisplay)
 				{
 					focusedLabel = lblDate;
 				}

@@ -88,6 +88,7 @@ namespace DorreDor.UserInterface.Controls
 			this.txtPassword.Size = new System.Drawing.Size(136, 23);
 			this.txtPassword.TabIndex = 0;
 			this.txtPassword.Visible = false;
+			this.txtPassword.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtPassword_KeyUp);
 			// 
 			// picSubmit
 			// 
