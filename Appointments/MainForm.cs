@@ -170,7 +170,9 @@ namespace Appointments
             item.Description = "40 minutes with a stylist";
             item.CaptionRightFormatted = "<p style=\"text-align:Right\">£25.00 <span style=\"color:Gray; font-style:italic\">inc. VAT</span></p>";
             item.Image = Icon(Color.Goldenrod);
-            item.Click += delegate(object s, EventArgs e) { item.Selected = !item.Selected; Log("SimpleListItem.Click Selected=" + item.Selected, null); };
+            item.MouseDown += delegate(object s, MouseEventArgs e) { item.Selected = !item.Selected; };
+            item.Click += delegate(object s, EventArgs e) { Log("SimpleListItem.Click Selected=" + item.Selected, null); };
+            item.DoubleClick += delegate(object s, EventArgs e) { item.Fade = !item.Fade; Log("SimpleListItem.DoubleClick Fade=" + item.Fade, null); };
             item.MouseOver += delegate(object s, MouseEventArgs e) { Log("SimpleListItem.MouseOver", null); };
             AddTab("SimpleListItem", item);
         }
