@@ -86,7 +86,8 @@ namespace Appointments
         {
             controlPanel.ViewChanged += delegate(object s, ViewChangedEventArgs e) { Log("ControlPanel.ViewChanged", e); };
             controlPanel.AppointmentActionSelected += delegate(object s, AppointmentEventArgs e) { Log("ControlPanel.AppointmentActionSelected", e); };
-            controlPanel.TaskActionSelected += delegate(object s, TaskEventArgs e) { Log("ControlPanel.TaskActionSelected", e); };
+            // A reminder change comes with an empty TaskEventArgs: the chosen period is read from the panel.
+            controlPanel.TaskActionSelected += delegate(object s, TaskEventArgs e) { Log("ControlPanel.TaskActionSelected", e.TaskAction == TaskAction.ReminderFilterChange ? controlPanel.TaskEventArgs : e); };
             controlPanel.ClientActionSelected += delegate(object s, ClientEventArgs e) { Log("ControlPanel.ClientActionSelected", e); };
             controlPanel.ProductActionSelected += delegate(object s, ProductEventArgs e) { Log("ControlPanel.ProductActionSelected", e); };
             controlPanel.AnalysisActionSelected += delegate(object s, AnalysisEventArgs e) { Log("ControlPanel.AnalysisActionSelected", e); };
@@ -98,6 +99,7 @@ namespace Appointments
 
             ClientColumnFilter surname = new ClientColumnFilter("Surname", ColumnDataType.TEXT);
             ClientColumnFilter lastVisit = new ClientColumnFilter("Last Visit", ColumnDataType.DATE);
+            lastVisit.Values = AnalysisDates.RangeToArray();
             ClientColumnFilter category = new ClientColumnFilter("Category", ColumnDataType.LIST);
             category.Values = new string[] { "Regular", "New", "VIP" };
             controlPanel.AddClientFilter(surname);
@@ -235,6 +237,8 @@ namespace Appointments
             Label note = new Label();
             note.Text = "Staff meeting at 5pm";
             note.BackColor = Color.Transparent;
+            note.Location = new Point(8, 48);
+            note.AutoSize = true;
             group.AddControl(note);
             group.Collapsed += delegate(object s, EventArgs e) { Log("XPExpandingGroupSpecial.Collapsed", null); };
             group.Expanded += delegate(object s, EventArgs e) { Log("XPExpandingGroupSpecial.Expanded", null); };

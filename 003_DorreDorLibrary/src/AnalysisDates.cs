@@ -510,7 +510,7 @@ namespace DorreDor.Library
             string dateString = string.Empty;
             // The week buckets are tested before the month buckets, so a date in last week is
             // labelled "Last week" even when it is in the current month.
-            DateTime currentStartOfWeek = StartOfWeek(DateTime.Now);
+            DateTime currentStartOfWeek = StartOfWeek(DateTime.Today);
 
             // The strict > leaves the Monday-midnight instant itself out of "This week".
             if (datetime > currentStartOfWeek && datetime < currentStartOfWeek.AddDays(7))

@@ -264,7 +264,7 @@ namespace DorreDor.Library
 				sentence = sentence.Remove(0,1);
 				capitalisedSentence.Append(" "); 
 			}
-			if (sentence.Length > 0)
+			if (sentence.TrimStart().Length > 0)
 			{
 				capitalisedSentence.Append(sentence.TrimStart().Substring(0,1).ToUpper());
 				capitalisedSentence.Append(sentence.TrimStart().Substring(1,sentence.TrimStart().Length - 1));

@@ -22,6 +22,14 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         /// <summary>
+        /// The size of an ordinary single-line editor, so one created in code shows.
+        /// </summary>
+        protected override Size DefaultSize
+        {
+            get { return new Size(121, 21); }
+        }
+
+        /// <summary>
         /// The selected part of the edited text; setting it replaces that part.
         /// </summary>
         public abstract string SelectedText { get; set; }
@@ -394,6 +402,14 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         /// <summary>
+        /// The size of an ordinary single-line editor, so one created in code shows.
+        /// </summary>
+        protected override Size DefaultSize
+        {
+            get { return new Size(121, 21); }
+        }
+
+        /// <summary>
         /// Visual style (designer setting only).
         /// </summary>
         public EmbeddableElementDisplayStyle DisplayStyle
@@ -521,6 +537,14 @@ namespace Infragistics.Win.UltraWinEditors
             _picker.Dock = DockStyle.Fill;
             _picker.ValueChanged += new EventHandler(HandlePickerValueChanged);
             this.Controls.Add(_picker);
+        }
+
+        /// <summary>
+        /// The size of an ordinary single-line editor, so one created in code shows.
+        /// </summary>
+        protected override Size DefaultSize
+        {
+            get { return new Size(121, 21); }
         }
 
         /// <summary>

@@ -174,6 +174,7 @@ namespace DorreDor.Tests.Library
         }
 
         [Theory]
+        [InlineData(0.00001, "This week")]
         [InlineData(0.5, "This week")]
         [InlineData(6.5, "This week")]
         [InlineData(7.5, "Next week")]
@@ -182,8 +183,8 @@ namespace DorreDor.Tests.Library
         [InlineData(-6.5, "Last week")]
         public void GroupNameOfANearbyDayIsItsWeek(double daysFromMonday, string expected)
         {
-            // Half days keep clear of the edges, which the code takes at the current time of day.
-            DateTime monday = AnalysisDates.StartOfWeek(DateTime.Now);
+            // The weeks start at Monday midnight, whatever the current time of day.
+            DateTime monday = AnalysisDates.StartOfWeek(DateTime.Today);
 
             Assert.Equal(expected, AnalysisDates.GetGroupName(monday.AddDays(daysFromMonday)));
         }

@@ -119,5 +119,12 @@ namespace DorreDor.Tests.Library
         {
             Assert.Equal(expected, Format.ToCamelCase(text));
         }
+
+        [Fact]
+        public void AWhitespaceOnlyPieceIsDroppedWithoutThrowing()
+        {
+            Assert.Equal("Line one.", Format.ToSentenceCase("Line one.\n"));
+            Assert.Equal("Ann ", Format.ToCamelCase("ann \t"));
+        }
     }
 }
