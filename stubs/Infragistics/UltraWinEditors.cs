@@ -402,14 +402,6 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         /// <summary>
-        /// The size of an ordinary single-line editor, so one created in code shows.
-        /// </summary>
-        protected override Size DefaultSize
-        {
-            get { return new Size(121, 21); }
-        }
-
-        /// <summary>
         /// Visual style (designer setting only).
         /// </summary>
         public EmbeddableElementDisplayStyle DisplayStyle
@@ -537,14 +529,6 @@ namespace Infragistics.Win.UltraWinEditors
             _picker.Dock = DockStyle.Fill;
             _picker.ValueChanged += new EventHandler(HandlePickerValueChanged);
             this.Controls.Add(_picker);
-        }
-
-        /// <summary>
-        /// The size of an ordinary single-line editor, so one created in code shows.
-        /// </summary>
-        protected override Size DefaultSize
-        {
-            get { return new Size(121, 21); }
         }
 
         /// <summary>
