@@ -153,7 +153,7 @@ namespace DorreDor.Licensing
 			string encodedString = _serialNumber.Substring(12,2);
 			int  expiryDateIntValue = ConvertStringToNumber(encodedString);
 			_expiryDate = BASE_DATE.AddDays((double) expiryDateIntValue);
-			TimeSpan expiryTimeSpan = System.DateTime.Now.Subtract(_expiryDate);
+			TimeSpan expiryTimeSpan = _expiryDate.Subtract(System.DateTime.Now);
 			_daysToExpiry  = expiryTimeSpan.Days;
 		}
 

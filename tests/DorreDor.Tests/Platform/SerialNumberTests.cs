@@ -23,6 +23,7 @@ namespace DorreDor.Tests.Platform
             Assert.Equal(new DateTime(2008, 1, 1), decoded.ExpiryDate);
             Assert.True(decoded.ContainsExpiryDate);
             Assert.True(decoded.HasExpired);
+            Assert.Equal(new DateTime(2008, 1, 1).Subtract(DateTime.Today).Days, decoded.DaysToExpire);
         }
 
         [Fact]
