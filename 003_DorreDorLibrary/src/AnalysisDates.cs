@@ -136,7 +136,7 @@ namespace DorreDor.Library
             if (datePeriod == DatePeriod.Day) returnValue = "d";
             else if (datePeriod == DatePeriod.Week) returnValue = "ww";
             else if (datePeriod == DatePeriod.Month) returnValue = "m";
-            else if (datePeriod == DatePeriod.Year) returnValue = "y";
+            else if (datePeriod == DatePeriod.Year) returnValue = "yyyy";
             else returnValue = "d";
 
             return returnValue;
@@ -293,9 +293,9 @@ namespace DorreDor.Library
         public static string GetPeriodDescription(DateRange range, DateTime date, DateTime endDate)
         {
             string returnValue = string.Empty;
-            // Every week label uses the Monday of the current week, whatever the range. The date
-            // arguments are used only for the month, year and custom texts.
-            DateTime firstDateOfWeek = StartOfWeek(DateTime.Now);
+            // Each week label uses the Monday of the week it names. The date arguments are used
+            // only for the month, year and custom texts.
+            DateTime firstDateOfWeek = StartOfWeek(DateTime.Today);
 
             switch (range)
             {
@@ -306,10 +306,10 @@ namespace DorreDor.Library
                     returnValue = "This Week (" + Format.FormatDateForDisplay(firstDateOfWeek) + ")";
                     break;
                 case DateRange.NextWeek:
-                    returnValue = "Next Week (" + Format.FormatDateForDisplay(firstDateOfWeek) + ")";
+                    returnValue = "Next Week (" + Format.FormatDateForDisplay(firstDateOfWeek.AddDays(7)) + ")";
                     break;
                 case DateRange.LastWeek:
-                    returnValue = "Last Week (" + Format.FormatDateForDisplay(firstDateOfWeek) + ")";
+                    returnValue = "Last Week (" + Format.FormatDateForDisplay(firstDateOfWeek.AddDays(-7)) + ")";
                     break;
                 case DateRange.ThisMonth:
                     // "MMMM" gives the full month name in the current culture.
@@ -585,9 +585,11 @@ namespace DorreDor.Library
                 DateTime firstDate = DateTime.Now;
                 DateTime secondDate = DateTime.Now;
                 PeriodDateRange(dateRange, out firstDate, out secondDate);
-                // With ignoreYear, the day and month are moved into the range's start year. For
-                // example, with ThisMonth any year's date in the current month counts.
-                if(ignoreYear)dateTime = new DateTime(firstDate.Year, dateTime.Month, dateTime.Day);
+                // With ignoreYear, the day and month are moved into the range's start year, or into
+                // its end year for a month before the start's, as in a week spanning New Year; 29
+                // February becomes the 28th in a year without it. For example, with ThisMonth any
+                // year's date in the current month counts.
+                if(ignoreYear)dateTime = dateTime.Date.AddYears((dateTime.Month < firstDate.Month ? secondDate.Year : firstDate.Year) - dateTime.Year);
                 if (firstDate <= dateTime && secondDate >= dateTime) return true;
                 else return false;
             }

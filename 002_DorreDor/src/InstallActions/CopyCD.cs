@@ -29,8 +29,8 @@ namespace InstallActions
             DirectoryInfo cdInfo = info.Directory.Parent;
             string cdPath = cdInfo.FullName + "\\CD Contents";
             DirectoryInfo destination = new DirectoryInfo(cdPath);
-            // Deletes the whole tree and throws if the folder does not exist.
-            destination.Delete(true);
+            // Deletes the whole tree; a folder that is already gone leaves nothing to delete.
+            if (destination.Exists) destination.Delete(true);
         }
         protected override void OnCommitted(IDictionary savedState)
         {

@@ -151,14 +151,14 @@ namespace DorreDor.Tests.Library
         public void PeriodDescriptionNamesTheRange()
         {
             DateTime march = new DateTime(2024, 3, 5);
-            string monday = AnalysisDates.StartOfWeek(DateTime.Now).ToString("dd MMM yyyy");
+            DateTime monday = AnalysisDates.StartOfWeek(DateTime.Today);
 
             Assert.Equal("between 05 Mar 2024 and 10 Mar 2024 14:30", AnalysisDates.GetPeriodDescription(DateRange.Custom, march, march.AddDays(5).AddHours(14.5)));
             Assert.Equal("Last Month (March)", AnalysisDates.GetPeriodDescription(DateRange.LastMonth, march, march));
             Assert.Equal("This Year (2024)", AnalysisDates.GetPeriodDescription(DateRange.ThisYear, march, march));
-            // Every week label names the Monday of the current week.
-            Assert.StartsWith("Next Week (" + monday, AnalysisDates.GetPeriodDescription(DateRange.NextWeek, march, march));
-            Assert.StartsWith("Last Week (" + monday, AnalysisDates.GetPeriodDescription(DateRange.LastWeek, march, march));
+            // Each week label names the Monday of its own week.
+            Assert.Equal("Next Week (" + monday.AddDays(7).ToString("dd MMM yyyy") + ")", AnalysisDates.GetPeriodDescription(DateRange.NextWeek, march, march));
+            Assert.Equal("Last Week (" + monday.AddDays(-7).ToString("dd MMM yyyy") + ")", AnalysisDates.GetPeriodDescription(DateRange.LastWeek, march, march));
             Assert.Equal(string.Empty, AnalysisDates.GetPeriodDescription(DateRange.Today, march, march));
         }
 
@@ -166,7 +166,7 @@ namespace DorreDor.Tests.Library
         [InlineData(DatePeriod.Day, "by Day", "d")]
         [InlineData(DatePeriod.Week, "by Week", "ww")]
         [InlineData(DatePeriod.Month, "by Month", "m")]
-        [InlineData(DatePeriod.Year, "by Year", "y")]
+        [InlineData(DatePeriod.Year, "by Year", "yyyy")]
         public void PeriodHasADescriptionAndAnSqlInterval(DatePeriod period, string description, string interval)
         {
             Assert.Equal(description, AnalysisDates.GetRangeDescription(period));
@@ -210,6 +210,8 @@ namespace DorreDor.Tests.Library
             Assert.False(AnalysisDates.IsDateInPeriod(today.AddDays(-1), DateRange.Today));
             Assert.True(AnalysisDates.IsDateInPeriod(fourYearsAgo, DateRange.Today));
             Assert.False(AnalysisDates.IsDateInPeriod(fourYearsAgo, DateRange.Today, false));
+            // 29 February counts in a year without it.
+            Assert.True(AnalysisDates.IsDateInPeriod(new DateTime(2024, 2, 29), DateRange.ThisYear));
             Assert.False(AnalysisDates.IsDateInPeriod(today, DateRange.Custom));
             Assert.False(AnalysisDates.IsDateInPeriod(null, DateRange.Today));
             Assert.False(AnalysisDates.IsDateInPeriod(today.ToString(), DateRange.Today));

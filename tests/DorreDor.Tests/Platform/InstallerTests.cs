@@ -111,6 +111,8 @@ namespace DorreDor.Tests.Platform
 
             Assert.Equal(0, RunHost("/u", "\"" + dll + "\""));
             Assert.False(Directory.Exists(contents));
+            // A second uninstall finds no folder and still succeeds.
+            Assert.Equal(0, RunHost("/u", "\"" + dll + "\""));
         }
     }
 }
