@@ -116,6 +116,8 @@ namespace DorreDor.UserInterface.Controls
 			// The name is centred on the whole client area, independently of where the image is
 			// drawn.
 			pe.Graphics.DrawString(_name, bmpFont, Brushes.Black, ClientRectangle, strFormat);
+			bmpFont.Dispose();
+			strFormat.Dispose();
 
 		}
 	}

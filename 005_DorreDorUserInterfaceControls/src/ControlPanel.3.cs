@@ -264,7 +264,9 @@ namespace DorreDor.UserInterface.Controls
             // appointments, indexes 4 and 3 are removed.
             for (int idx = xpnlAppointmentDueSoon.Controls.Count - 1; idx >= overdueAppointments.Count; idx--)
             {
-                xpnlAppointmentDueSoon.Controls.Remove(xpnlAppointmentDueSoon.Controls[idx]);
+                Control removedLabel = xpnlAppointmentDueSoon.Controls[idx];
+                xpnlAppointmentDueSoon.Controls.Remove(removedLabel);
+                removedLabel.Dispose();
             }
 
             // The panel height allows 30 pixels per appointment plus an 8 pixel margin, for
@@ -542,6 +544,7 @@ namespace DorreDor.UserInterface.Controls
                 lblAppointmentNote.Height = Convert.ToInt32(noteSize.Height) + 4;
                 SizeF reminderSize = g.MeasureString(lblAppoionmentClientReminder.Text, lblAppoionmentClientReminder.Font, lblAppoionmentClientReminder.Width);
                 lblAppoionmentClientReminder.Height = Convert.ToInt32(reminderSize.Height + 4);
+                g.Dispose();
 
                 xpnlAppointmentDetails.Height = lblAppointmentNote.Bottom;
                 pnlAppointments.Groups["AppointmentDetails"].Visible = true;

@@ -172,8 +172,8 @@ namespace DorreDor.UserInterface.Controls
 		/// </summary>
 		public void RefreshClientFilter() 
 		{
-			// SelectedItem is dereferenced without a null check, so this must only run while a
-			// column is selected.
+			// Nothing is refreshed while no column is selected, as after the columns are cleared.
+			if (this.cboClientDataColumn.SelectedItem == null) return;
 			ClientColumnFilter columnFilter = this.cboClientDataColumn.SelectedItem.DataValue as ClientColumnFilter;
 			if (columnFilter == null) 
 				return;
@@ -392,6 +392,7 @@ namespace DorreDor.UserInterface.Controls
 			}
 			else 
 			{
+				if (this.cboClientDataColumn.SelectedItem == null) return;
 				ClientColumnFilter columnFilter = this.cboClientDataColumn.SelectedItem.DataValue as ClientColumnFilter;
 				if (columnFilter == null) 
 					return;
@@ -532,6 +533,7 @@ namespace DorreDor.UserInterface.Controls
 		/// </summary>
 		public void RefreshProductFilter() 
 		{
+			if (this.cboProductDataColumn.SelectedItem == null) return;
 			ClientColumnFilter columnFilter = this.cboProductDataColumn.SelectedItem.DataValue as ClientColumnFilter;
 			if (columnFilter == null) 
 				return;
@@ -706,8 +708,8 @@ namespace DorreDor.UserInterface.Controls
 			}
 			else 
 			{
-				// SelectedItem on the column combo is not null-checked. If an operator is chosen
-				// before a column, this line throws.
+				// An operator chosen while no column is selected changes nothing.
+				if (this.cboProductDataColumn.SelectedItem == null) return;
 				ClientColumnFilter columnFilter = this.cboProductDataColumn.SelectedItem.DataValue as ClientColumnFilter;
 				if (columnFilter == null) 
 					return;

@@ -261,7 +261,9 @@ namespace DorreDor.UserInterface.Controls
 			set 
 			{ 
 				_theme = value;
+				_themeFormat.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(this._ThemeFormat_PropertyChanged);
 				_themeFormat = DorreDor.UserInterface.Themes.Theming.GetHighlightButtonTheme (_theme);
+				_themeFormat.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this._ThemeFormat_PropertyChanged);
 				Invalidate ();
 			}
 		}

@@ -287,16 +287,18 @@ namespace DorreDor.UserInterface.Controls
             {
                 if (selStart == tsIndex | selStart == tsIndex + 1)
                 {
-                    this.SelectionStart = tsIndex;
+                    this.SelectionStart = 0;
                     this.SelectionLength = 2;
+                    e.Handled = true;
                 }
             }
             else if (e.KeyCode == System.Windows.Forms.Keys.Right)
             {
                 if (selStart == 0 || selStart == 1)
                 {
-                    this.SelectionStart = 0;
+                    this.SelectionStart = tsIndex + 1;
                     this.SelectionLength = 2;
+                    e.Handled = true;
                 }
             }
 
@@ -356,7 +358,7 @@ namespace DorreDor.UserInterface.Controls
                 // class's own parse a second time.
                 base.OnSelectionChanged(e);
             }
-            catch (Exception) 
+            catch (FormatException) 
             {                 
             }
            

@@ -119,6 +119,7 @@ namespace DorreDor.UserInterface.Controls
 				g.DrawString(dr.Date, f, brushDim, rc.Right, rc.Top, m_formatRight);
 				g.DrawString(dr.Footer, f, brushText, rc.Right, rc.Top + Font.Height + 2, m_formatRight);
 			}
+			if (dr.New) f.Dispose();
 		}
 		
 		private void DrawIcon(Graphics g, int x, int y, ListItem dr)

@@ -223,5 +223,23 @@ namespace DorreDor.Tests.ControlPanel
 
             Assert.Equal(ColumnFilterOperator.GreaterThanOrEqual, filter.FilterOperator);
         }
+
+        /// <summary>
+        /// Fails without the mend: clearing the columns with one picked threw
+        /// NullReferenceException, and so did a pick of the operator left behind.
+        /// </summary>
+        [Theory]
+        [InlineData("Client")]
+        [InlineData("Product")]
+        public void ClearingThePickedColumnLeavesNoSelection(string side)
+        {
+            AddAndPickColumn(side, ColumnDataType.TEXT);
+
+            if (side == "Client") Panel.ClearClientFilters();
+            else Panel.ClearProductFilters();
+            Combo(side, "Operator").SelectedIndex = 1;
+
+            Assert.Null(Combo(side, "DataColumn").SelectedItem);
+        }
     }
 }

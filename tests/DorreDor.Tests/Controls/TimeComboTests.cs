@@ -115,6 +115,26 @@ namespace DorreDor.Tests.Controls
             Assert.Equal(Nine.AddMinutes(minutes), _combo.SelectedTime);
         }
 
+        /// <summary>
+        /// Fails without the mend: Right selected the hours again and Left the separator.
+        /// </summary>
+        [Theory]
+        [InlineData(0, Keys.Right, 2)]
+        [InlineData(2, Keys.Left, 0)]
+        public void LeftAndRightSelectTheHourOrMinutes(int start, Keys key, int selected)
+        {
+            _combo.StartTime = Nine;
+            _combo.SelectionStart = start;
+            _combo.SelectionLength = 2;
+            KeyEventArgs e = new KeyEventArgs(key);
+
+            Host.Call(_combo, "OnKeyDown", e);
+
+            Assert.Equal(selected, _combo.SelectionStart);
+            Assert.Equal(2, _combo.SelectionLength);
+            Assert.True(e.Handled);
+        }
+
         [Theory]
         [InlineData("10:40am", 10, 40)]
         [InlineData("10:40pm", 22, 40)]
