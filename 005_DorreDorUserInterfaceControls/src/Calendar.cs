@@ -51,7 +51,7 @@ namespace DorreDor.UserInterface.Controls
 		/// month. It fires on every set, even when the date is unchanged, and always makes the new
 		/// date's month the shown one.
 		/// </summary>
-		private DateTime SelectedDate
+		public DateTime SelectedDate
 		{
 			get { return selectedDate; }
 			set
@@ -119,6 +119,14 @@ namespace DorreDor.UserInterface.Controls
 				{
 					components.Dispose();
 				}
+				_headerFont.Dispose();
+				_bodyFont.Dispose();
+				headerBrush.Dispose();
+				arrowBrush.Dispose();
+				arrowBrushHighlight.Dispose();
+				monthTextHighlight.Dispose();
+				todayElipsePen.Dispose();
+				highlightBrush.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -175,6 +183,8 @@ namespace DorreDor.UserInterface.Controls
 				pe.Graphics.FillPolygon(arrowBrushHighlight, arrowPoints);
 			else
 				pe.Graphics.FillPolygon(arrowBrush, arrowPoints);
+			roundedHeader.Dispose();
+			strFormat.Dispose();
 		}
 
 		private void PaintWeekDays(PaintEventArgs e)
@@ -269,6 +279,7 @@ namespace DorreDor.UserInterface.Controls
 			Rectangle gradientRect = new Rectangle(75, ypos, DAY_WIDTH, DAY_WIDTH);
 			// Replaces the brush made by CreateBrushes with one spread over the legend dot. The
 			// selected-day ellipse in the grid uses it from the next paint.
+			this.highlightBrush.Dispose();
 			if (Enabled)
 				this.highlightBrush = new LinearGradientBrush(gradientRect, Color.Orange, ControlPaint.Light(Color.Orange), 215.0f);
 			else
@@ -454,6 +465,24 @@ namespace DorreDor.UserInterface.Controls
 				{
 					this.SelectedDate = newSelectedDate;
 				}
+			}
+		}
+
+		/// <summary>
+		/// Without this, arrow keys are taken for focus navigation between controls and never reach
+		/// OnKeyDown.
+		/// </summary>
+		protected override bool IsInputKey(Keys keyData)
+		{
+			switch (keyData)
+			{
+				case Keys.Up:
+				case Keys.Down:
+				case Keys.Left:
+				case Keys.Right:
+					return true;
+				default:
+					return base.IsInputKey(keyData);
 			}
 		}
 

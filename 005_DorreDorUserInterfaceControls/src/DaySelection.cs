@@ -1464,6 +1464,10 @@ namespace DorreDor.UserInterface.Controls
 			e.Graphics.DrawString (monthAndYear, drawFont, drawBrush,
 				deviceRect ,
 				stringFormat);
+			myBrush.Dispose ();
+			drawFont.Dispose ();
+			drawBrush.Dispose ();
+			stringFormat.Dispose ();
 	
 		
 		}
@@ -1675,6 +1679,10 @@ namespace DorreDor.UserInterface.Controls
 			e.Graphics.DrawString (str, myFont, drawBrush,
 				rect,
 				stringFormat);
+			myBrush.Dispose ();
+			penColor.Dispose ();
+			drawBrush.Dispose ();
+			stringFormat.Dispose ();
 			DrawLabelFocusRectangle (labelToDraw, e);
 
 
@@ -1706,6 +1714,7 @@ namespace DorreDor.UserInterface.Controls
 				// The rectangle is inset by 1 pixel and shrunk by 3, so the 2-pixel pen stays
 				// inside the label.
 				e.Graphics.DrawRectangle(dashPen, 1, 1, labelToDraw.Size.Width-3, labelToDraw.Size.Height-3);
+				dashPen.Dispose();
 			}
 		}
 
@@ -1736,6 +1745,10 @@ namespace DorreDor.UserInterface.Controls
 			e.Graphics.DrawString (str, myFont, drawBrush,
 				rect,
 				stringFormat);
+			myBrush.Dispose ();
+			penColor.Dispose ();
+			drawBrush.Dispose ();
+			stringFormat.Dispose ();
 		}
 
 		private void cmdNextMonth_Click(object sender, System.EventArgs e)

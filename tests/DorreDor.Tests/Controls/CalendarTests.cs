@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DorreDor.UserInterface.Controls;
 using Xunit;
@@ -64,10 +65,35 @@ namespace DorreDor.Tests.Controls
         [InlineData(Keys.Home, 0)]
         public void KeysMoveTheSelectedDate(Keys key, int days)
         {
+            // The message loop hands the key to the control only when PreProcessMessage leaves it.
+            Message keyDown = Message.Create(_calendar.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            Assert.False(_calendar.PreProcessMessage(ref keyDown));
             Host.Call(_calendar, "OnKeyDown", new KeyEventArgs(key));
 
             Assert.Single(_raised);
             Assert.Equal(DateTime.Today.AddDays(days), _raised[0]);
+        }
+
+        [Fact]
+        public void AFormCanSetAndReadTheSelectedDate()
+        {
+            DateTime date = DateTime.Today.AddMonths(3);
+
+            _calendar.SelectedDate = date;
+
+            Assert.Equal(date, _calendar.SelectedDate);
+            Assert.Equal(new[] { date }, _raised);
+        }
+
+        [Fact]
+        public void APaintReleasesTheHighlightBrushItReplaces()
+        {
+            LinearGradientBrush before = Host.Get<LinearGradientBrush>(_calendar, "highlightBrush");
+
+            _calendar.Refresh();
+
+            Assert.NotSame(before, Host.Get<LinearGradientBrush>(_calendar, "highlightBrush"));
+            Assert.Throws<ArgumentException>(() => before.Clone());
         }
 
         [Theory]
