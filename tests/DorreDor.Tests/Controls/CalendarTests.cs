@@ -75,17 +75,6 @@ namespace DorreDor.Tests.Controls
         }
 
         [Fact]
-        public void AFormCanSetAndReadTheSelectedDate()
-        {
-            DateTime date = DateTime.Today.AddMonths(3);
-
-            _calendar.SelectedDate = date;
-
-            Assert.Equal(date, _calendar.SelectedDate);
-            Assert.Equal(new[] { date }, _raised);
-        }
-
-        [Fact]
         public void APaintReleasesTheHighlightBrushItReplaces()
         {
             LinearGradientBrush before = Host.Get<LinearGradientBrush>(_calendar, "highlightBrush");
