@@ -43,9 +43,10 @@ namespace DorreDor.UserInterface.Controls
         /// </summary>
         private int _height;
 		/// <summary>
-		/// Mouse positions with Y from 0 to 32 count as the header for hover and click.
+		/// Bottom of the header band painted from y 16. Mouse positions with Y from 16 up to 40
+		/// count as the header for hover and click.
 		/// </summary>
-		private const int HEADER_HEIGHT = 32;
+		private const int HEADER_HEIGHT = 40;
 
 
 		
@@ -113,7 +114,7 @@ namespace DorreDor.UserInterface.Controls
 			get
 			{
                     // For a 200 x 300 panel this is x 3, y 41, width 193, height 256.
-                    return new Rectangle(3,HEADER_HEIGHT+9,Width-7,Height-40-4);
+                    return new Rectangle(3,HEADER_HEIGHT+1,Width-7,Height-40-4);
 			}
 		}
 
@@ -168,6 +169,11 @@ namespace DorreDor.UserInterface.Controls
             if (_borderPen != null)
                 _borderPen.Dispose();
 
+            if (_bodyBrush != null)
+                _bodyBrush.Dispose();
+
+            _headerFont.Dispose();
+
 			if( disposing )
 			{
 				if(components != null)
@@ -217,10 +223,12 @@ namespace DorreDor.UserInterface.Controls
             if (_expanded)
             {
                 // The body is filled first so the header fill paints over its top.
+                path.Dispose();
                 path = Paths.RoundedRectangle(borderRectangle, 5, 1, Corner.Top);
                 pe.Graphics.FillPath(_bodyBrush, path);
             }
 
+            path.Dispose();
             if (_expanded)
                 path = Paths.RoundedRectangle(headerRectangle, 5, 1, Corner.Top);
             else
@@ -234,7 +242,10 @@ namespace DorreDor.UserInterface.Controls
             // When collapsed, the path is still the header outline, so only the header gets a
             // border.
             if (_expanded) // draw content background & border
+            {
+                path.Dispose();
                 path = Paths.RoundedRectangle(borderRectangle, 5, 1, Corner.Top);
+            }
             pe.Graphics.DrawPath(_borderPen, path);
 
             if (Icon != null) // draw icon
@@ -242,7 +253,8 @@ namespace DorreDor.UserInterface.Controls
                 if (Enabled)
                     pe.Graphics.DrawIcon(Icon, new Rectangle(4, 8, 32, 32));
                 else
-                    ControlPaint.DrawImageDisabled(pe.Graphics, Icon.ToBitmap(), 2, 8, SystemColors.Control);
+                    using (Bitmap disabledIcon = Icon.ToBitmap())
+                        ControlPaint.DrawImageDisabled(pe.Graphics, disabledIcon, 2, 8, SystemColors.Control);
                 // The text starts after the 32 px icon and 4 px of padding on each side. It stops
                 // before the 24 px chevron area. For Width 200 this gives x 40 and width 136.
                 contentTextRect = new RectangleF(4 + 32 + 4, 40 - 24, Width - (32 + 4 + 24 + 4), 24);
@@ -257,12 +269,12 @@ namespace DorreDor.UserInterface.Controls
               new Rectangle(Width - 24, 40 - 24 + 3, 21, 21));
 
             if (Enabled)
-                pe.Graphics.DrawString(_headerText, _headerFont, _highlighted
-                    ? new SolidBrush(_headerForeColorHighlight) : new SolidBrush(_headerForeColor),
-                    contentTextRect, stringFmt);
+                using (SolidBrush textBrush = _highlighted
+                    ? new SolidBrush(_headerForeColorHighlight) : new SolidBrush(_headerForeColor))
+                    pe.Graphics.DrawString(_headerText, _headerFont, textBrush, contentTextRect, stringFmt);
             else
-                pe.Graphics.DrawString(_headerText, _headerFont, new SolidBrush(SystemColors.ControlDark),
-                    contentTextRect, stringFmt);
+                using (SolidBrush textBrush = new SolidBrush(SystemColors.ControlDark))
+                    pe.Graphics.DrawString(_headerText, _headerFont, textBrush, contentTextRect, stringFmt);
 
             path.Dispose();        
         }
@@ -274,9 +286,10 @@ namespace DorreDor.UserInterface.Controls
         /// </summary>
         protected override void OnMouseMove(MouseEventArgs e)
 		{
+			base.OnMouseMove(e);
 			bool redraw = false;
 
-            if (e.Y <= HEADER_HEIGHT)
+            if (e.Y >= 40 - 24 && e.Y < HEADER_HEIGHT)
 			{
 				Cursor.Current = Cursors.Hand;
 				if(!_highlighted)
@@ -302,12 +315,13 @@ namespace DorreDor.UserInterface.Controls
 		}
 
 		/// <summary>
-		/// Clicks below the header are ignored. Refresh repaints at once so the new state shows
-		/// before the click returns.
+		/// Clicks above or below the header band are ignored. Refresh repaints at once so the new
+		/// state shows before the click returns.
 		/// </summary>
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
-            if (e.Y > HEADER_HEIGHT)
+            base.OnMouseDown(e);
+            if (e.Y < 40 - 24 || e.Y >= HEADER_HEIGHT)
                 return;
 
             _expanded = !_expanded;
@@ -317,6 +331,7 @@ namespace DorreDor.UserInterface.Controls
 
 		protected override void OnMouseLeave(EventArgs e)
 		{
+			base.OnMouseLeave(e);
 			if(_highlighted)
 			{
 				_highlighted = false;
@@ -327,6 +342,7 @@ namespace DorreDor.UserInterface.Controls
 
         protected override void OnEnabledChanged(EventArgs e)
         {
+            base.OnEnabledChanged(e);
             BuildBrushes();
             Invalidate();
         }
@@ -453,6 +469,23 @@ namespace DorreDor.UserInterface.Controls
             // LinearGradientBrush throws for a zero-width rectangle.
             if (Width == 0)
                 return;
+
+            // Nothing else holds the previous brushes, pen and format, so they are released before
+            // being replaced.
+            if (_headerBrush != null)
+                _headerBrush.Dispose();
+
+            if (_headerBrushHighlight != null)
+                _headerBrushHighlight.Dispose();
+
+            if (stringFmt != null)
+                stringFmt.Dispose();
+
+            if (_borderPen != null)
+                _borderPen.Dispose();
+
+            if (_bodyBrush != null)
+                _bodyBrush.Dispose();
 
             stringFmt = new StringFormat();
             stringFmt.Alignment = StringAlignment.Near;

@@ -64,6 +64,11 @@ namespace DorreDor.UserInterface.Controls
 		{
 			base.OnPaint (pe);			
 			
+			// LinearGradientBrush throws for an empty rectangle, so a panel of no width or height
+			// paints nothing.
+			if (Width == 0 || Height == 0)
+				return;
+
 			Rectangle rect = new Rectangle (0,0,Width,Height);
 			// The gradient runs from TopColor at y = 0 to BottomColor at y = Height.
 			LinearGradientBrush lgb = new LinearGradientBrush (rect,_themeFormat.TopColor,_themeFormat.BottomColor,LinearGradientMode.Vertical);

@@ -84,7 +84,7 @@ namespace DorreDor.UserInterface.Controls
 			this.txtPassword.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.txtPassword.Location = new System.Drawing.Point(50, 32);
 			this.txtPassword.Name = "txtPassword";
-			this.txtPassword.PasswordChar = '\0';
+			this.txtPassword.PasswordChar = '*';
 			this.txtPassword.Size = new System.Drawing.Size(136, 23);
 			this.txtPassword.TabIndex = 0;
 			this.txtPassword.Visible = false;
@@ -120,27 +120,33 @@ namespace DorreDor.UserInterface.Controls
 		{
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 			GraphicsPath p = new GraphicsPath();
+			p.Dispose();
 			// Replaces the path created above. The 40x40 frame at (5,5) leaves a 4 px margin round
 			// the 32x32 icon drawn at (9,9).
 			p = Paths.RoundedRectangle((RectangleF) new Rectangle(5, 5, 40, 40), 3, 1, Corner.All);
 
 			if (_highlighted)
-				e.Graphics.FillPath(new SolidBrush(Color.Orange), p);
+				using (SolidBrush b = new SolidBrush(Color.Orange))
+					e.Graphics.FillPath(b, p);
 			else
-				e.Graphics.FillPath(new SolidBrush(Color.Transparent), p);
+				using (SolidBrush b = new SolidBrush(Color.Transparent))
+					e.Graphics.FillPath(b, p);
 
 			if (_icon != null)
-				e.Graphics.DrawIcon(new Icon(_icon, new Size(32, 32)), new Rectangle(9, 9, 32, 32));
+				using (Icon icon = new Icon(_icon, new Size(32, 32)))
+					e.Graphics.DrawIcon(icon, new Rectangle(9, 9, 32, 32));
 			
 			// Name at y=1 in 12pt and help text at y=19 in 8pt fit above the password box, which
 			// starts at y=32.
 			if (_userName.Length != 0)
-				e.Graphics.DrawString(_userName, new Font(this.Font.FontFamily, 12, FontStyle.Regular),
-					new SolidBrush(this.ForeColor), 50, 1);
+				using (Font f = new Font(this.Font.FontFamily, 12, FontStyle.Regular))
+				using (SolidBrush b = new SolidBrush(this.ForeColor))
+					e.Graphics.DrawString(_userName, f, b, 50, 1);
 
 			if (_helpString.Length != 0)
-			e.Graphics.DrawString(_helpString, new Font(this.Font.FontFamily, 8, FontStyle.Regular),
-				new SolidBrush(this.ForeColor), 50, 19);
+				using (Font f = new Font(this.Font.FontFamily, 8, FontStyle.Regular))
+				using (SolidBrush b = new SolidBrush(this.ForeColor))
+					e.Graphics.DrawString(_helpString, f, b, 50, 19);
 
 			p.Dispose();
 			base.OnPaint(e);
@@ -149,6 +155,7 @@ namespace DorreDor.UserInterface.Controls
 		#region Events Handling
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
+			base.OnMouseMove(e);
 			bool redraw = false;
 			//Highlight;
 			if (e.Y <= 32)
@@ -177,6 +184,7 @@ namespace DorreDor.UserInterface.Controls
 		}
 		protected override void OnMouseLeave(EventArgs e)
 		{
+			base.OnMouseLeave(e);
 			if (_highlighted)
 			{
 				_highlighted = false;

@@ -22,6 +22,7 @@ namespace DorreDor.Tests.Controls
                 Assert.True(password.Visible);
                 password.Text = "secret";
                 TextBox typedInto = Host.Get<TextBox>(password, "txtInner");
+                Assert.NotEqual('\0', typedInto.PasswordChar);
 
                 Host.Call(typedInto, "OnKeyUp", new KeyEventArgs(Keys.A));
                 Assert.Null(args);

@@ -22,11 +22,11 @@ namespace DorreDor.Tests.Controls2
                 group.Collapsed += delegate { events.Add("Collapsed, child shown " + shown.Visible); };
                 group.Expanded += delegate { events.Add("Expanded, child shown " + shown.Visible); };
 
-                Ui.Call(group, "OnMouseDown", Ui.Mouse(50, 10));
+                Ui.Call(group, "OnMouseDown", Ui.Mouse(50, 30));
                 Assert.False(group.IsExpanded);
                 Assert.Equal(40, group.Height);
                 Assert.False(shown.Visible);
-                Ui.Call(group, "OnMouseDown", Ui.Mouse(50, 10));
+                Ui.Call(group, "OnMouseDown", Ui.Mouse(50, 30));
 
                 Assert.True(group.IsExpanded);
                 Assert.Equal(300, group.Height);
@@ -37,19 +37,42 @@ namespace DorreDor.Tests.Controls2
         }
 
         [Theory]
-        [InlineData(0, false)]
-        [InlineData(32, false)]
-        [InlineData(33, true)]
+        [InlineData(0, true)]
+        [InlineData(15, true)]
+        [InlineData(16, false)]
+        [InlineData(39, false)]
+        [InlineData(40, true)]
         [InlineData(200, true)]
         public void OnlyAClickOnTheHeaderToggles(int y, bool staysExpanded)
         {
             XPExpandingGroupSpecial group = new XPExpandingGroupSpecial();
             using (Ui.Show(group, 200, 300))
             {
+                Ui.Call(group, "OnMouseMove", Ui.Mouse(50, y));
+                Assert.Equal(!staysExpanded, group.Highlighted);
                 Ui.Call(group, "OnMouseDown", Ui.Mouse(50, y));
 
                 Assert.Equal(staysExpanded, group.IsExpanded);
                 Assert.Equal(staysExpanded ? 300 : 40, group.Height);
+            }
+        }
+
+        [Fact]
+        public void DisablingRaisesEnabledChangedOnThePanelAndItsChildren()
+        {
+            XPExpandingGroupSpecial group = new XPExpandingGroupSpecial();
+            Label child = new Label();
+            group.Controls.Add(child);
+            using (Ui.Show(group, 200, 300))
+            {
+                int panel = 0, children = 0;
+                group.EnabledChanged += delegate { panel++; };
+                child.EnabledChanged += delegate { children++; };
+
+                group.Enabled = false;
+
+                Assert.Equal(1, panel);
+                Assert.Equal(1, children);
             }
         }
 
