@@ -103,6 +103,7 @@ namespace DorreDor.UserInterface.Controls
                 _waitPen.Dispose();
 
                 _selectedBrush.Dispose();
+                _mouseOverBrush.Dispose();
                 _selectedBorderPen.Dispose();
 			}
 			base.Dispose( disposing );
@@ -270,6 +271,10 @@ namespace DorreDor.UserInterface.Controls
                             e.Graphics.DrawPath(_appointmentPen, gp);
                         }
                     }
+
+                    gp.Dispose();
+                    gpBar.Dispose();
+                    gpWhite.Dispose();
                 }
                 StringFormat sf = new StringFormat();
                 sf.Alignment = StringAlignment.Near;
@@ -310,6 +315,7 @@ namespace DorreDor.UserInterface.Controls
 
 
                 e.Graphics.DrawString(item.Resource, this.Font, System.Drawing.SystemBrushes.WindowText, rLeft, sf);
+                sf.Dispose();
 
                 // The 1px step here and after the connector is the per-item 2px that
                 // CalculateMinuteWidth reserves.
@@ -413,6 +419,8 @@ namespace DorreDor.UserInterface.Controls
             bBrush2.Dispose();
             bWhite.Dispose();
             wPen.Dispose();
+            edP.Dispose();
+            sf.Dispose();
 
         }
 
@@ -420,20 +428,28 @@ namespace DorreDor.UserInterface.Controls
         {
             if (_minuteWidth == 0) return;
 
-            // Pixel-to-minute mapping ignores the 3px left margin, the 1px gaps and the wait
-            // connectors, so the minute passed to GetItemForMinute is a scaled x position, not a
-            // true timeline minute. Example: with _minuteWidth 2.5, a click at x=50 gives minute
-            // 20.
-            int n = System.Convert.ToInt32(e.X / _minuteWidth);
-
-
-            AppointmentFlowItem item = _appointmentFlowItems.GetItemForMinute(n);
-            // Clicks on a gap or connector that map to no item leave the selection as it is.
+            AppointmentFlowItem item = GetItemAt(e.X);
+            // Clicks past the last item map to no item and leave the selection as it is.
             if (item != null)
             {
                 this.SelectedItem = item;
                 this.Invalidate();
             }
+        }
+
+        /// <summary>
+        /// The item drawn at x: its bar, its connector or the 1px after either, walked as OnPaint
+        /// lays them out from the 3px margin. Null past the last item.
+        /// </summary>
+        private AppointmentFlowItem GetItemAt(int x)
+        {
+            float right = MARGIN;
+            foreach (AppointmentFlowItem item in _appointmentFlowItems)
+            {
+                right += (item.Duration + item.PostAppointmentDelay / 2) * _minuteWidth + 2;
+                if (x < right) return item;
+            }
+            return null;
         }
 
         private void CalculateMinuteWidth()
@@ -442,10 +458,10 @@ namespace DorreDor.UserInterface.Controls
 
 
             int minutes = _appointmentFlowItems.TotalDuration;
-            // Waits are drawn at half scale, so only half the wait minutes count here; this must
-            // match the PostAppointmentDelay / 2 used for the connector width in OnPaint or the
-            // bars overrun or fall short of the edge.
-            minutes += _appointmentFlowItems.TotalWaitDuration / 2;
+            // Waits are drawn at half scale, so only half the wait minutes count here, halved
+            // per item to match the PostAppointmentDelay / 2 used for the connector width in
+            // OnPaint, or the bars overrun or fall short of the edge.
+            foreach (AppointmentFlowItem item in _appointmentFlowItems) minutes += item.PostAppointmentDelay / 2;
 
 
             if (minutes > 0)
@@ -460,8 +476,7 @@ namespace DorreDor.UserInterface.Controls
 
             else
             {
-                // Zero means nothing to draw; the mouse handlers test for it before dividing by
-                // _minuteWidth.
+                // Zero means nothing to draw; the mouse handlers test for it and do nothing.
                 _minuteWidth = 0;
             }
         }
@@ -470,11 +485,9 @@ namespace DorreDor.UserInterface.Controls
         {
             if (_minuteWidth == 0) return;
 
-            int n = System.Convert.ToInt32(e.X / _minuteWidth);
-
-            AppointmentFlowItem item = _appointmentFlowItems.GetItemForMinute(n);
-            // The previously hovered item's MouseOver is not cleared when moving onto another
-            // item; it is only reset when the pointer leaves the control.
+            AppointmentFlowItem item = GetItemAt(e.X);
+            // Setting MouseOver clears it on the previously hovered item (AppointmentFlowItems);
+            // it is also reset when the pointer leaves the control.
             if (item != null)
             {
                 item.MouseOver = true;
@@ -490,8 +503,7 @@ namespace DorreDor.UserInterface.Controls
         {
             if (_mouseOverItem != null)
             {
-                // The control is not invalidated here, so the hover highlight stays until the next
-                // repaint.
+                // Clearing the flag raises ItemChanged, which invalidates the control.
                 this._mouseOverItem.MouseOver = false;
                 _mouseOverItem = null;
             }

@@ -269,11 +269,15 @@ namespace DorreDor.UserInterface.Controls
                 
 					// Bold for the selected item. Layout measures captions in bold, so this still
 					// fits.
-					e.Graphics.DrawString(item.Caption,new Font(this.Font,FontStyle.Bold),SystemBrushes.HighlightText,item.TextRectangle,format);
+					using(Font boldFont = new Font(this.Font,FontStyle.Bold))
+					{
+						e.Graphics.DrawString(item.Caption,boldFont,SystemBrushes.HighlightText,item.TextRectangle,format);
+					}
 
 				}
 				else
 					e.Graphics.DrawString(item.Caption,this.Font,SystemBrushes.WindowText,item.TextRectangle,format);
+				format.Dispose();
 
 			}
             //Draw focusrectangle if focus
@@ -310,6 +314,13 @@ namespace DorreDor.UserInterface.Controls
             Invalidate();
         }
 
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            this.MouseOverIndex = -1;
+            Invalidate();
+        }
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
@@ -340,7 +351,9 @@ namespace DorreDor.UserInterface.Controls
                 if (this.SelectedIndex+_imagesPerRow < _images.Count) this.SelectedIndex = this.SelectedIndex+_imagesPerRow;
             }
             Invalidate();
-            // Returning the base result lets the keys continue normal processing.
+            // Arrow keys are reported handled, so focus navigation does not also run; other keys
+            // continue normal processing.
+            if (keyData == Keys.Left || keyData == Keys.Right || keyData == Keys.Up || keyData == Keys.Down) return true;
             return base.ProcessCmdKey (ref msg, keyData);
         }
 
@@ -372,7 +385,8 @@ namespace DorreDor.UserInterface.Controls
 			foreach(ImageItem item in _images) 
 			{
 				//text size
-				SizeF sizeF = g.MeasureString(item.Caption,new Font(this.Font,FontStyle.Bold));
+				SizeF sizeF;
+				using(Font boldFont = new Font(this.Font,FontStyle.Bold)) sizeF = g.MeasureString(item.Caption,boldFont);
 				
 				if (sizeF.Width > MaxTextWidth) MaxTextWidth = (int)sizeF.Width+1;
 				if (sizeF.Height > textHeight) textHeight = (int)sizeF.Height+5;
@@ -380,6 +394,7 @@ namespace DorreDor.UserInterface.Controls
 				//image size
 				if (item.Image.Width > MaxImageWidth) MaxImageWidth = item.Image.Width;
 			}
+			g.Dispose();
 			            
 			//add a bit of surround for bounding border
 			int imageWidth = MaxImageWidth + 2;
@@ -397,7 +412,7 @@ namespace DorreDor.UserInterface.Controls
 			}
 
 			//now we know how big our images are, and how they are laid out, how many can we fit in?
-			_imagesPerRow = Convert.ToInt32(this.ClientRectangle.Width/imageWidth);
+			_imagesPerRow = Convert.ToInt32((this.ClientRectangle.Width-MARGIN)/(imageWidth+MARGIN));
 			#region calculate layout and set locations
 
 			int row=0;
@@ -423,8 +438,8 @@ namespace DorreDor.UserInterface.Controls
 
 				if (_textLocation == TextLocation.LeftOfImage) 
 				{
-					item.ImageRectangle = new Rectangle(xPos+borderWidth,yPos+borderWidth,MaxImageWidth,MaxImageWidth);
-					item.TextRectangle = new Rectangle(xPos+MaxImageWidth+borderWidth,yPos,MaxTextWidth,imageHeight);
+					item.ImageRectangle = new Rectangle(xPos+MaxTextWidth,yPos+borderWidth,MaxImageWidth,MaxImageWidth);
+					item.TextRectangle = new Rectangle(xPos,yPos,MaxTextWidth,imageHeight);
 				}
 
 				if (_textLocation == TextLocation.BelowImage)

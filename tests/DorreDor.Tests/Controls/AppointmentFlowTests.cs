@@ -9,7 +9,7 @@ namespace DorreDor.Tests.Controls
     /// <summary>
     /// The flow is 418 px wide. With a 30 minute cut and a 10 minute wait, then a 20 minute
     /// colour, 50 + 10 / 2 = 55 minutes share 418 - 6 - 4 = 408 px, about 7.4 px a minute: the
-    /// cut covers x 0 to 255, the colour x 256 to 404.
+    /// cut and its wait arrow cover x 3 to 263, the colour x 265 to 413.
     /// </summary>
     public class AppointmentFlowTests : IDisposable
     {
@@ -46,6 +46,15 @@ namespace DorreDor.Tests.Controls
             Assert.True(_colour.Selected);
             Assert.Equal("Cut", _cut.Tag);
             Assert.Equal(new TimeSpan(1, 0, 0), _flow.TotalDuration);
+        }
+
+        [Fact]
+        public void ClicksSelectTheItemDrawnUnderThePointer()
+        {
+            Host.MouseDown(_flow, 410, 20);
+            Host.MouseDown(_flow, 260, 20);
+
+            Assert.Equal(new object[] { _colour, _cut }, _changes);
         }
 
         [Fact]

@@ -36,9 +36,9 @@ namespace DorreDor.Tests.Controls
             Host.MouseDown(_selection, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
         }
 
-        private void Press(Keys key)
+        private bool Press(Keys key)
         {
-            Host.Call(_selection, "ProcessCmdKey", new Message(), key);
+            return (bool)Host.Call(_selection, "ProcessCmdKey", new Message(), key);
         }
 
         /// <summary>
@@ -70,10 +70,10 @@ namespace DorreDor.Tests.Controls
             int perRow = PerRow();
             ClickOn(0);
 
-            Press(Keys.Right);
-            Press(Keys.Down);
-            Press(Keys.Left);
-            Press(Keys.Up);
+            Assert.True(Press(Keys.Right));
+            Assert.True(Press(Keys.Down));
+            Assert.True(Press(Keys.Left));
+            Assert.True(Press(Keys.Up));
 
             Assert.Equal(new[] { 0, 1, 1 + perRow, perRow, 0 }, _raised);
         }
@@ -108,7 +108,7 @@ namespace DorreDor.Tests.Controls
         }
 
         [Fact]
-        public void HoverFollowsThePointerAndEndsWhenFocusLeaves()
+        public void HoverFollowsThePointerAndEndsWhenFocusOrThePointerLeaves()
         {
             Rectangle cell = _selection.ImageItems[4].BorderRectangle;
             Host.MouseMove(_selection, cell.X + 3, cell.Y + 3);
@@ -117,6 +117,20 @@ namespace DorreDor.Tests.Controls
             Host.Call(_selection, "OnLeave", EventArgs.Empty);
 
             Assert.Equal(-1, _selection.MouseOverIndex);
+
+            Host.MouseMove(_selection, cell.X + 3, cell.Y + 3);
+            Host.Call(_selection, "OnMouseLeave", EventArgs.Empty);
+
+            Assert.Equal(-1, _selection.MouseOverIndex);
+        }
+
+        [Fact]
+        public void EveryCellFitsInsideTheControlsMargin()
+        {
+            _selection.Width = 4 * _selection.ImageItems[0].BorderRectangle.Width;
+
+            for (int i = 0; i < _selection.ImageItems.Count; i++)
+                Assert.True(_selection.ImageItems[i].BorderRectangle.Right <= _selection.ClientSize.Width - ImageSelection.MARGIN, "cell " + i);
         }
 
         [Fact]
