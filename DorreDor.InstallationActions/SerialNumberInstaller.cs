@@ -28,7 +28,6 @@ namespace DorreDor.InstallationActions
 			string serialNumber =  Context.Parameters["serialnumber"];
 			string registeredUser =  Context.Parameters["UserName"];
 			string registeredCompany =  Context.Parameters["CompanyName"];
-			Assembly assem = System.Reflection.Assembly.GetExecutingAssembly();
 			// Example: "C:\App\common\dorredor.installationactions.dll" becomes
 			// "C:\App\appointments.exe.config". Replace is case-sensitive, so both names must
 			// match exactly as written here.
@@ -37,9 +36,8 @@ namespace DorreDor.InstallationActions
 			settingsPath = settingsPath.Replace("dorredor.installationactions.dll", "appointments.exe.config");
 
 			FileInfo fileSettings = new FileInfo(settingsPath);
-			bool blExists = fileSettings.Exists;
 
-			if (!blExists)
+			if (!fileSettings.Exists)
 			{
 				// Throwing InstallException makes the installer roll back.
 				throw new InstallException("The Niche Appointments cofiguration file can not be found: " + settingsPath);

@@ -26,8 +26,8 @@ namespace InstallActions
             FileInfo info = new FileInfo(executingAssembly.Location);
             // This must build the same path as Install. For example, a DLL at C:\App\bin\x.dll
             // gives C:\App\CD Contents.
-            DirectoryInfo cdInfo = info.Directory.Parent;
-            string cdPath = cdInfo.FullName + "\\CD Contents";
+            DirectoryInfo installDir = info.Directory.Parent;
+            string cdPath = installDir.FullName + "\\CD Contents";
             DirectoryInfo destination = new DirectoryInfo(cdPath);
             // Deletes the whole tree; a folder that is already gone leaves nothing to delete.
             if (destination.Exists) destination.Delete(true);
