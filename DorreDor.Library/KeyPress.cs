@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinEditors;
 using System.Globalization;
 using System.Diagnostics.CodeAnalysis;
 using System.Security.Permissions;
