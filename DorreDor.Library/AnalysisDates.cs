@@ -251,14 +251,14 @@ namespace DorreDor.Library
             // AddMonths clamps the day to fit the target month. For example, 31 March minus one
             // month gives 28 or 29 February, so the month and year stay correct.
             DateTime currentDate = DateTime.Now.AddMonths(numberOfMonths);
-            int monthIndex = currentDate.Month;
-            int yearIndex = currentDate.Year;
+            int month = currentDate.Month;
+            int year = currentDate.Year;
             Calendar calendar = new GregorianCalendar();
             // The month length gives the last day. For example, February 2024 has 29 days.
-            int daysInMonth = calendar.GetDaysInMonth(yearIndex, monthIndex);
+            int daysInMonth = calendar.GetDaysInMonth(year, month);
 
-            first = new DateTime(yearIndex, monthIndex, 1);
-            second = new DateTime(yearIndex, monthIndex, daysInMonth);
+            first = new DateTime(year, month, 1);
+            second = new DateTime(year, month, daysInMonth);
 
             firstDate = first;
             secondDate = second;
@@ -375,57 +375,57 @@ namespace DorreDor.Library
             string monthType = code.Substring(2, 1);
             string yearType = code.Substring(3, 1);
 
-            StringBuilder date = new StringBuilder();
+            StringBuilder pattern = new StringBuilder();
 
             switch (timeType)
             {
                 case "2":
-                    date.Append("hh:mm tt");
+                    pattern.Append("hh:mm tt");
                     break;
                 case "1":
-                    date.Append("HH:mm");
+                    pattern.Append("HH:mm");
                     break;
             }
-            date.Append(" ");
+            pattern.Append(" ");
             switch (dayType)
             {
                 case "1":
-                    date.Append("dd");//Leading 0
+                    pattern.Append("dd");//Leading 0
                     break;
                 case "2":
-                    date.Append("ddd dd");//Short day name
+                    pattern.Append("ddd dd");//Short day name
                     break;
                 case "3":
-                    date.Append("dddd dd");//Long day name
+                    pattern.Append("dddd dd");//Long day name
                     break;
             }
-            date.Append(" ");
+            pattern.Append(" ");
             switch (monthType)
             {
                 case "1":
-                    date.Append("MM");
+                    pattern.Append("MM");
                     break;
                 case "2":
-                    date.Append("MMM");
+                    pattern.Append("MMM");
                     break;
                 case "3":
-                    date.Append("MMMM");
+                    pattern.Append("MMMM");
                     break;
             }
-            date.Append(" ");
+            pattern.Append(" ");
             switch (yearType)
             {
                 case "1":
-                    date.Append("yy");
+                    pattern.Append("yy");
                     break;
                 case "2":
-                    date.Append("yyyy");
+                    pattern.Append("yyyy");
                     break;
             }
 
             // Trim removes the edge spaces left when the time or year part is omitted. A double
             // space inside the pattern remains.
-            return dateTime.ToString(date.ToString().Trim());
+            return dateTime.ToString(pattern.ToString().Trim());
         }
 
         public static string FormatSecondsAsTime(int pSeconds)
@@ -434,18 +434,17 @@ namespace DorreDor.Library
             // For example, 5430 seconds is 1 hour with 1830 seconds left, which is 30 minutes,
             // giving "01:30". Leftover seconds are dropped, and more than 99 hours prints extra
             // digits.
-            int pHours = (pSeconds / (3600));
-            int minutes = pSeconds - (pHours * 3600);
-            int pMinutes = minutes / 60;
-            formattedTime = pHours.ToString("00") + ":" + pMinutes.ToString("00");
+            int hours = (pSeconds / (3600));
+            int remainingSeconds = pSeconds - (hours * 3600);
+            int minutes = remainingSeconds / 60;
+            formattedTime = hours.ToString("00") + ":" + minutes.ToString("00");
             return formattedTime;
         }
 
         public static string FormatSecondsAsTime(DateTime pDateTime)
         {
             // The short time follows the current culture's pattern.
-            string formattedTime = pDateTime.ToShortTimeString();
-            return formattedTime;
+            return pDateTime.ToShortTimeString();
         }
 
         public static int MinutesBetweenDates(DateTime date1, DateTime date2)
