@@ -25,18 +25,18 @@ namespace DorreDor.Library
 				throw(new ArgumentException("Source file does not exist"));
 
 			// File.Create overwrites any existing destination file.
-			using(ZipOutputStream sourceStream = new ZipOutputStream(File.Create(destinationFile)))
+			using(ZipOutputStream zipStream = new ZipOutputStream(File.Create(destinationFile)))
 			{
-				sourceStream.SetLevel(9); // 0 - store only to 9 - means best compression
+				zipStream.SetLevel(9); // 0 - store only to 9 - means best compression
 
 				if (password.Length > 0)
-					sourceStream.Password = password;
+					zipStream.Password = password;
             
 				// Compress Source File
 				byte[] buffer = new byte[4096];
 				ZipEntry entry = new ZipEntry(Path.GetFileName(sourceFile));
 				entry.DateTime = DateTime.Now;
-				sourceStream.PutNextEntry(entry);
+				zipStream.PutNextEntry(entry);
 
 				using(FileStream readStream = File.OpenRead(sourceFile))
 				{
@@ -45,11 +45,11 @@ namespace DorreDor.Library
 					do 
 					{
 						sourceBytes = readStream.Read(buffer, 0, buffer.Length);
-						sourceStream.Write(buffer, 0, sourceBytes);
+						zipStream.Write(buffer, 0, sourceBytes);
 					} while (sourceBytes > 0);
 				}
-				sourceStream.Finish();
-				sourceStream.Close();    
+				zipStream.Finish();
+				zipStream.Close();    
 			}
 		}
 		#endregion
@@ -65,13 +65,13 @@ namespace DorreDor.Library
 			// without a folder go next to the archive.
 			string baseFolder = Path.GetFullPath(Directory.GetCurrentDirectory());
 			
-			using (ZipInputStream s = new ZipInputStream(File.OpenRead(sourceFile)))
+			using (ZipInputStream zipStream = new ZipInputStream(File.OpenRead(sourceFile)))
 			{
 				if (password.Length > 0)
-					s.Password = password;
+					zipStream.Password = password;
             
 				ZipEntry theEntry;
-				while ((theEntry = s.GetNextEntry()) != null) 
+				while ((theEntry = zipStream.GetNextEntry()) != null) 
 				{
 					Console.WriteLine(theEntry.Name);
                     
@@ -105,7 +105,7 @@ namespace DorreDor.Library
 							byte[] buffer = new byte[2048];
 							while (true) 
 							{
-								size = s.Read(buffer, 0, buffer.Length);
+								size = zipStream.Read(buffer, 0, buffer.Length);
 								if (size > 0) 
 								{
 									streamWriter.Write(buffer, 0, size);
