@@ -311,12 +311,12 @@ namespace DorreDor.Library
         {
             if (string.IsNullOrEmpty(text)) return string.Empty;
 
-            string camelCaseCasedString = text.ToLower();
+            string textToConvertToCamelCase = text.ToLower();
             StringBuilder camelCasedString = new StringBuilder("");
-            while (camelCaseCasedString.Length > 0)
+            while (textToConvertToCamelCase.Length > 0)
             {
-                string[] splitString = SplitAtFirstWord(camelCaseCasedString);
-                camelCaseCasedString = splitString[1];
+                string[] splitString = SplitAtFirstWord(textToConvertToCamelCase);
+                textToConvertToCamelCase = splitString[1];
 
                 if (splitString[0].Length > 0)
                 {
@@ -325,7 +325,7 @@ namespace DorreDor.Library
                 else
                 {
                     camelCasedString.Append(CapitaliseSentence(splitString[1]));
-                    camelCaseCasedString = string.Empty;
+                    textToConvertToCamelCase = string.Empty;
                 }
             }
             return camelCasedString.ToString();
