@@ -60,7 +60,7 @@ namespace DorreDor.Library
 			if (!File.Exists(sourceFile))
 				throw(new ArgumentException("Source file does not exist"));
 			
-			FileInfo fileHandle = new FileInfo (sourceFile);
+			FileInfo archiveFile = new FileInfo (sourceFile);
 			// Entries with a folder path are placed under the process's current directory. Entries
 			// without a folder go next to the archive.
 			string baseFolder = Path.GetFullPath(Directory.GetCurrentDirectory());
@@ -91,7 +91,7 @@ namespace DorreDor.Library
 					}
 					else
 					{
-						fileName = fileHandle.Directory.FullName + "\\" + fileName;
+						fileName = archiveFile.Directory.FullName + "\\" + fileName;
 					}
 					
 					// An entry naming only a folder has an empty file name here, so it writes no
