@@ -517,7 +517,7 @@ namespace DorreDor.UserInterface.Controls
                 lblRoom.Data = "";
                 pnlAppointments.Groups["AppointmentDetails"].Visible = false;
                 lblAppointmentNote.Text = "";
-                lblAppoionmentClientReminder.Text = "";
+                lblAppointmentClientReminder.Text = "";
             }
             else
             {
@@ -536,14 +536,14 @@ namespace DorreDor.UserInterface.Controls
                 // format.
                 lblDuration.Data = _selectedAppointment.Duration + " mins [" + Format.FormatTimeForDisplay(_selectedAppointment.StartTime.AddMinutes(_selectedAppointment.Duration)) + "]";
                 lblAppointmentNote.Text = _selectedAppointment.Note;
-                lblAppoionmentClientReminder.Text = _selectedAppointment.ClientReminderNote;
+                lblAppointmentClientReminder.Text = _selectedAppointment.ClientReminderNote;
                 // Note and reminder heights are measured at the label widths so wrapped text is
                 // fully shown. The details panel then ends at the bottom of the note label.
                 Graphics g = this.CreateGraphics();
                 SizeF noteSize = g.MeasureString(lblAppointmentNote.Text, lblAppointmentNote.Font, lblAppointmentNote.Width);
                 lblAppointmentNote.Height = Convert.ToInt32(noteSize.Height) + 4;
-                SizeF reminderSize = g.MeasureString(lblAppoionmentClientReminder.Text, lblAppoionmentClientReminder.Font, lblAppoionmentClientReminder.Width);
-                lblAppoionmentClientReminder.Height = Convert.ToInt32(reminderSize.Height + 4);
+                SizeF reminderSize = g.MeasureString(lblAppointmentClientReminder.Text, lblAppointmentClientReminder.Font, lblAppointmentClientReminder.Width);
+                lblAppointmentClientReminder.Height = Convert.ToInt32(reminderSize.Height + 4);
                 g.Dispose();
 
                 xpnlAppointmentDetails.Height = lblAppointmentNote.Bottom;
@@ -831,11 +831,11 @@ namespace DorreDor.UserInterface.Controls
                 if (optMonth.Checked) datePeriod = DatePeriod.Month;
                 if (optYear.Checked) datePeriod = DatePeriod.Year;
 
-                List<AppointmentStatus> appointmentStaauses = new List<AppointmentStatus>();
-                if (chkChartCompleted.Checked) appointmentStaauses.Add(AppointmentStatus.Complete);
-                if (chkChartPending.Checked) appointmentStaauses.Add(AppointmentStatus.Pending);
-                if (chkChartCancelled.Checked) appointmentStaauses.Add(AppointmentStatus.Cancelled);
-                if (chkChartNoShows.Checked) appointmentStaauses.Add(AppointmentStatus.NoShow);
+                List<AppointmentStatus> appointmentStatuses = new List<AppointmentStatus>();
+                if (chkChartCompleted.Checked) appointmentStatuses.Add(AppointmentStatus.Complete);
+                if (chkChartPending.Checked) appointmentStatuses.Add(AppointmentStatus.Pending);
+                if (chkChartCancelled.Checked) appointmentStatuses.Add(AppointmentStatus.Cancelled);
+                if (chkChartNoShows.Checked) appointmentStatuses.Add(AppointmentStatus.NoShow);
 
                 Object dataValue = null;
                 // The category value is only read for category charts. It stays null when nothing
@@ -855,7 +855,7 @@ namespace DorreDor.UserInterface.Controls
                     if (cboAnalysisDateField.SelectedItem != null)
                         dateField = cboAnalysisDateField.SelectedItem.DataValue;
                 }
-                AnalysisEventArgs arg = new AnalysisEventArgs(chartType, dtStartDate.DateTime, dtEndDate.DateTime, datePeriod, appointmentStaauses, dataValue, dateField);
+                AnalysisEventArgs arg = new AnalysisEventArgs(chartType, dtStartDate.DateTime, dtEndDate.DateTime, datePeriod, appointmentStatuses, dataValue, dateField);
                 return arg;
             }
         }

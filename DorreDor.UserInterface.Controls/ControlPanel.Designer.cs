@@ -63,14 +63,14 @@ namespace DorreDor.UserInterface.Controls
             this.ultraExplorerBarContainerControl8 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
             this.xpnlAppointmentActions = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
             this.xpnlAppointmentDetails = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
-            this.lblAppoionmentClientReminder = new Infragistics.Win.Misc.UltraLabel();
+            this.lblAppointmentClientReminder = new Infragistics.Win.Misc.UltraLabel();
             this.lblAppointmentNote = new Infragistics.Win.Misc.UltraLabel();
             this.lblAppointmentTypeData = new System.Windows.Forms.LinkLabel();
             this.lblClientData = new System.Windows.Forms.LinkLabel();
             this.xpnlAppointmentCancelled = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
             this.xpnlAppointmentDueSoon = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
             this.ultraExplorerBarContainerControl9 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
-            this.ultraExplorerBarConttxainerControl10 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
+            this.ultraExplorerBarContainerControl10 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
             this.txtReminderDueInNextNDays = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.optReminderDueInNDays = new System.Windows.Forms.RadioButton();
             this.optTaskReminderAll = new System.Windows.Forms.RadioButton();
@@ -180,7 +180,7 @@ namespace DorreDor.UserInterface.Controls
             this.xpnlAppointmentActions.SuspendLayout();
             this.xpnlAppointmentDetails.SuspendLayout();
             this.ultraExplorerBarContainerControl9.SuspendLayout();
-            this.ultraExplorerBarConttxainerControl10.SuspendLayout();
+            this.ultraExplorerBarContainerControl10.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtReminderDueInNextNDays)).BeginInit();
             this.ultraExplorerBarContainerControl4.SuspendLayout();
             this.ultraExplorerBarContainerControl11.SuspendLayout();
@@ -251,7 +251,7 @@ namespace DorreDor.UserInterface.Controls
             // 
             // xpnlAppointmentDetails
             // 
-            this.xpnlAppointmentDetails.Controls.Add(this.lblAppoionmentClientReminder);
+            this.xpnlAppointmentDetails.Controls.Add(this.lblAppointmentClientReminder);
             this.xpnlAppointmentDetails.Controls.Add(this.lblAppointmentNote);
             this.xpnlAppointmentDetails.Controls.Add(this.lblCreatedBy);
             this.xpnlAppointmentDetails.Controls.Add(this.lblRoom);
@@ -267,7 +267,7 @@ namespace DorreDor.UserInterface.Controls
             this.xpnlAppointmentDetails.Size = new System.Drawing.Size(241, 194);
             this.xpnlAppointmentDetails.TabIndex = 2;
             // 
-            // lblAppoionmentClientReminder
+            // lblAppointmentClientReminder
             // 
             appearance1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             appearance1.BackColor2 = System.Drawing.Color.White;
@@ -276,15 +276,15 @@ namespace DorreDor.UserInterface.Controls
             appearance1.FontData.BoldAsString = "True";
             appearance1.FontData.ItalicAsString = "False";
             appearance1.ForeColor = System.Drawing.Color.Red;
-            this.lblAppoionmentClientReminder.Appearance = appearance1;
-            this.lblAppoionmentClientReminder.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lblAppoionmentClientReminder.InnerBorderPadding = new System.Drawing.Size(0, 2);
-            this.lblAppoionmentClientReminder.Location = new System.Drawing.Point(3, 160);
-            this.lblAppoionmentClientReminder.Name = "lblAppoionmentClientReminder";
-            this.lblAppoionmentClientReminder.Size = new System.Drawing.Size(235, 34);
-            this.lblAppoionmentClientReminder.TabIndex = 22;
-            this.lblAppoionmentClientReminder.Text = "xx The appointment note goes here, this could be some long text??";
-            this.lblAppoionmentClientReminder.UseMnemonic = false;
+            this.lblAppointmentClientReminder.Appearance = appearance1;
+            this.lblAppointmentClientReminder.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblAppointmentClientReminder.InnerBorderPadding = new System.Drawing.Size(0, 2);
+            this.lblAppointmentClientReminder.Location = new System.Drawing.Point(3, 160);
+            this.lblAppointmentClientReminder.Name = "lblAppointmentClientReminder";
+            this.lblAppointmentClientReminder.Size = new System.Drawing.Size(235, 34);
+            this.lblAppointmentClientReminder.TabIndex = 22;
+            this.lblAppointmentClientReminder.Text = "xx The appointment note goes here, this could be some long text??";
+            this.lblAppointmentClientReminder.UseMnemonic = false;
             // 
             // lblAppointmentNote
             // 
@@ -361,23 +361,23 @@ namespace DorreDor.UserInterface.Controls
             this.ultraExplorerBarContainerControl9.Size = new System.Drawing.Size(258, 122);
             this.ultraExplorerBarContainerControl9.TabIndex = 0;
             // 
-            // ultraExplorerBarConttxainerControl10
+            // ultraExplorerBarContainerControl10
             // 
-            this.ultraExplorerBarConttxainerControl10.Controls.Add(this.txtReminderDueInNextNDays);
-            this.ultraExplorerBarConttxainerControl10.Controls.Add(this.optReminderDueInNDays);
-            this.ultraExplorerBarConttxainerControl10.Controls.Add(this.optTaskReminderAll);
-            this.ultraExplorerBarConttxainerControl10.Controls.Add(this.optTaskReminderDoneLastWeek);
-            this.ultraExplorerBarConttxainerControl10.Controls.Add(this.label3);
-            this.ultraExplorerBarConttxainerControl10.Controls.Add(this.lblShowCompletedReminders);
-            this.ultraExplorerBarConttxainerControl10.Controls.Add(this.optTaskReminderToday);
-            this.ultraExplorerBarConttxainerControl10.Controls.Add(this.optTaskReminderDoneThisWeek);
-            this.ultraExplorerBarConttxainerControl10.Controls.Add(this.optTaskReminderTomorrow);
-            this.ultraExplorerBarConttxainerControl10.Controls.Add(this.optTaskReminderDoneToday);
-            this.ultraExplorerBarConttxainerControl10.Controls.Add(this.optTaskReminderThisWeek);
-            this.ultraExplorerBarConttxainerControl10.Location = new System.Drawing.Point(8, 183);
-            this.ultraExplorerBarConttxainerControl10.Name = "ultraExplorerBarConttxainerControl10";
-            this.ultraExplorerBarConttxainerControl10.Size = new System.Drawing.Size(258, 240);
-            this.ultraExplorerBarConttxainerControl10.TabIndex = 1;
+            this.ultraExplorerBarContainerControl10.Controls.Add(this.txtReminderDueInNextNDays);
+            this.ultraExplorerBarContainerControl10.Controls.Add(this.optReminderDueInNDays);
+            this.ultraExplorerBarContainerControl10.Controls.Add(this.optTaskReminderAll);
+            this.ultraExplorerBarContainerControl10.Controls.Add(this.optTaskReminderDoneLastWeek);
+            this.ultraExplorerBarContainerControl10.Controls.Add(this.label3);
+            this.ultraExplorerBarContainerControl10.Controls.Add(this.lblShowCompletedReminders);
+            this.ultraExplorerBarContainerControl10.Controls.Add(this.optTaskReminderToday);
+            this.ultraExplorerBarContainerControl10.Controls.Add(this.optTaskReminderDoneThisWeek);
+            this.ultraExplorerBarContainerControl10.Controls.Add(this.optTaskReminderTomorrow);
+            this.ultraExplorerBarContainerControl10.Controls.Add(this.optTaskReminderDoneToday);
+            this.ultraExplorerBarContainerControl10.Controls.Add(this.optTaskReminderThisWeek);
+            this.ultraExplorerBarContainerControl10.Location = new System.Drawing.Point(8, 183);
+            this.ultraExplorerBarContainerControl10.Name = "ultraExplorerBarContainerControl10";
+            this.ultraExplorerBarContainerControl10.Size = new System.Drawing.Size(258, 240);
+            this.ultraExplorerBarContainerControl10.TabIndex = 1;
             // 
             // txtReminderDueInNextNDays
             // 
@@ -1075,14 +1075,14 @@ namespace DorreDor.UserInterface.Controls
             // pnlTasks
             // 
             this.pnlTasks.Controls.Add(this.ultraExplorerBarContainerControl9);
-            this.pnlTasks.Controls.Add(this.ultraExplorerBarConttxainerControl10);
+            this.pnlTasks.Controls.Add(this.ultraExplorerBarContainerControl10);
             this.pnlTasks.Dock = System.Windows.Forms.DockStyle.Fill;
             ultraExplorerBarGroup6.Container = this.ultraExplorerBarContainerControl9;
             ultraExplorerBarGroup6.Key = "Actions";
             ultraExplorerBarGroup6.Settings.ContainerHeight = 122;
             ultraExplorerBarGroup6.Settings.ShowExpansionIndicator = Infragistics.Win.DefaultableBoolean.False;
             ultraExplorerBarGroup6.Text = "Actions";
-            ultraExplorerBarGroup7.Container = this.ultraExplorerBarConttxainerControl10;
+            ultraExplorerBarGroup7.Container = this.ultraExplorerBarContainerControl10;
             ultraExplorerBarGroup7.Key = "ReminderFilter";
             ultraExplorerBarGroup7.Settings.ContainerHeight = 240;
             ultraExplorerBarGroup7.Text = "Reminder Filter";
@@ -1812,8 +1812,8 @@ namespace DorreDor.UserInterface.Controls
             this.xpnlAppointmentActions.ResumeLayout(false);
             this.xpnlAppointmentDetails.ResumeLayout(false);
             this.ultraExplorerBarContainerControl9.ResumeLayout(false);
-            this.ultraExplorerBarConttxainerControl10.ResumeLayout(false);
-            this.ultraExplorerBarConttxainerControl10.PerformLayout();
+            this.ultraExplorerBarContainerControl10.ResumeLayout(false);
+            this.ultraExplorerBarContainerControl10.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtReminderDueInNextNDays)).EndInit();
             this.ultraExplorerBarContainerControl4.ResumeLayout(false);
             this.ultraExplorerBarContainerControl11.ResumeLayout(false);

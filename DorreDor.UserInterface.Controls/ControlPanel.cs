@@ -108,7 +108,7 @@ namespace DorreDor.UserInterface.Controls {
     private PictureLinkLabel lnkProductManageOrders;
     private Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar pnlTasks;
     private Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl ultraExplorerBarContainerControl9;
-    private Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl ultraExplorerBarConttxainerControl10;
+    private Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl ultraExplorerBarContainerControl10;
     private Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar pnlClients;
     private Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl ultraExplorerBarContainerControl4;
     private Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl ultraExplorerBarContainerControl11;
@@ -131,7 +131,7 @@ namespace DorreDor.UserInterface.Controls {
     private PictureLinkLabel lnkAppointmentCancel;
     private PictureLinkLabel lblAppointmentNoShow;
     private Infragistics.Win.Misc.UltraLabel lblAppointmentNote;
-    private Infragistics.Win.Misc.UltraLabel lblAppoionmentClientReminder;
+    private Infragistics.Win.Misc.UltraLabel lblAppointmentClientReminder;
     private RadioButton optTaskReminderAll;
     private RadioButton optReminderDueInNDays;
     private UltraNumericEditor txtReminderDueInNextNDays;

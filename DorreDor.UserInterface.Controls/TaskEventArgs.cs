@@ -14,10 +14,10 @@ namespace DorreDor.UserInterface.Controls
 			_taskAction=taskAction;
 		}
 		
-		public TaskEventArgs (TaskAction taskAction, TaskReminderPeriod taskReminerPeriod)
+		public TaskEventArgs (TaskAction taskAction, TaskReminderPeriod taskReminderPeriod)
 		{	
 			_taskAction=taskAction;
-			_taskReminderPeriod = taskReminerPeriod;
+			_taskReminderPeriod = taskReminderPeriod;
 		}
 
 		private TaskAction _taskAction;
