@@ -175,13 +175,11 @@ namespace DorreDor.UserInterface.Controls
 
         private string GetAppointmentSortKey(IUIAppointment appointment)
         {
-            String key = "";
             // The key starts with the start time in sortable "s" format (for example
             // 2024-03-05T09:30:00), so the sorted collection lists appointments by start time,
             // then by client text, then by creation time. Two appointments that match on all three
             // parts share one key, and only the first is kept.
-            key = appointment.StartTime.ToString("s") + appointment.CustomerDisplayText + appointment.CreatedTime.ToString("s");
-            return key;
+            return appointment.StartTime.ToString("s") + appointment.CustomerDisplayText + appointment.CreatedTime.ToString("s");
         }
 
         public void AddOverdueAppointment(IUIAppointment appointment)
@@ -217,11 +215,11 @@ namespace DorreDor.UserInterface.Controls
                     // anything earlier gives image 3. For example, a start 10 minutes ago gives
                     // image 2, and a start 20 minutes ahead gives image 3.
                     if (minOverdue > 30)
-                        imageIdx = 1;
+                        imageIdx = IMAGE_GREEN_FLAG;
                     else if (minOverdue <= 30 && minOverdue >= -5)
-                        imageIdx = 2;
+                        imageIdx = IMAGE_AMBER_FLAG;
                     else
-                        imageIdx = 3;
+                        imageIdx = IMAGE_RED_FLAG;
 
                     // Existing labels are reused by position, so the label at index idx always
                     // shows the idx-th appointment in sort order. New labels are only created when
@@ -328,7 +326,7 @@ namespace DorreDor.UserInterface.Controls
                     linkLabel.Name = Utilities.NewUniqueId();
                     // Every cancelled entry uses image 0. The overdue list only uses images 1 to
                     // 3.
-                    linkLabel.Image = imageList.Images[0];
+                    linkLabel.Image = imageList.Images[IMAGE_CANCELLED];
                     xpnlAppointmentCancelled.Controls.Add(linkLabel);
                 }
                 linkLabel.LabelText = appointment.DisplayText;
@@ -714,8 +712,7 @@ namespace DorreDor.UserInterface.Controls
         private bool ShowSuppressZeroRows()
         {
             bool visible = false;
-            ChartType chartType = GetSelectedChartType();
-            switch (chartType)
+            switch (GetSelectedChartType())
             {
                 case ChartType.AppointmentTypeFrequency :
                     visible = false;
@@ -728,8 +725,7 @@ namespace DorreDor.UserInterface.Controls
         private bool ShowAppointmentState()
         {
             bool visible = false;
-            ChartType chartType = GetSelectedChartType();
-            switch (chartType)
+            switch (GetSelectedChartType())
             {
                 case ChartType.AppointmentTypeRevenue :
                     visible = false;
@@ -855,8 +851,7 @@ namespace DorreDor.UserInterface.Controls
                     if (cboAnalysisDateField.SelectedItem != null)
                         dateField = cboAnalysisDateField.SelectedItem.DataValue;
                 }
-                AnalysisEventArgs arg = new AnalysisEventArgs(chartType, dtStartDate.DateTime, dtEndDate.DateTime, datePeriod, appointmentStatuses, dataValue, dateField);
-                return arg;
+                return new AnalysisEventArgs(chartType, dtStartDate.DateTime, dtEndDate.DateTime, datePeriod, appointmentStatuses, dataValue, dateField);
             }
         }
 
