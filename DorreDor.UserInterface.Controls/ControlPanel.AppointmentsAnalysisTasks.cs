@@ -209,14 +209,14 @@ namespace DorreDor.UserInterface.Controls
                     appointment = (IUIAppointment)overdueAppointments.GetByIndex(idx);
 
                     //Determine overdue icon;
-                    int minOverdue = AnalysisDates.MinutesBetweenDates(appointment.StartTime, DateTime.Now);
-                    // The icon depends on minutes past the start time: more than 30 minutes late
-                    // gives image 1, from 5 minutes early to 30 minutes late gives image 2, and
-                    // anything earlier gives image 3. For example, a start 10 minutes ago gives
-                    // image 2, and a start 20 minutes ahead gives image 3.
-                    if (minOverdue > 30)
+                    int minutesToStart = AnalysisDates.MinutesBetweenDates(appointment.StartTime, DateTime.Now);
+                    // The icon depends on the minutes left before the start time: more than 30
+                    // minutes gives the green flag, from 30 minutes ahead to 5 minutes late the
+                    // amber flag, and anything later the red flag. For example, a start 20 minutes
+                    // ahead gives the amber flag, and a start 10 minutes ago the red flag.
+                    if (minutesToStart > 30)
                         imageIdx = IMAGE_GREEN_FLAG;
-                    else if (minOverdue <= 30 && minOverdue >= -5)
+                    else if (minutesToStart <= 30 && minutesToStart >= -5)
                         imageIdx = IMAGE_AMBER_FLAG;
                     else
                         imageIdx = IMAGE_RED_FLAG;
