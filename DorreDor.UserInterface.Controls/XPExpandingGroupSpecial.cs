@@ -114,7 +114,7 @@ namespace DorreDor.UserInterface.Controls
 			get
 			{
                     // For a 200 x 300 panel this is x 3, y 41, width 193, height 256.
-                    return new Rectangle(3,HEADER_HEIGHT+1,Width-7,Height-40-4);
+                    return new Rectangle(3,HEADER_HEIGHT+1,Width-7,Height-HEADER_HEIGHT-4);
 			}
 		}
 
@@ -147,9 +147,6 @@ namespace DorreDor.UserInterface.Controls
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-            int w = 100;
-            if (Width != 0)
-                w = Width;
             // The gradient brushes span the header width, so they are rebuilt for the new size.
             BuildBrushes();
         }
@@ -214,10 +211,9 @@ namespace DorreDor.UserInterface.Controls
 
             // The header band runs from y 16 to 40. The content starts at 40, which is also the
             // collapsed height, so a collapsed panel shows only the header.
-            var headerRectangle = new RectangleF(0, 40 - 24, Width, 24);
+            var headerRectangle = new RectangleF(0, HEADER_HEIGHT - 24, Width, 24);
             RectangleF contentTextRect;
-            var contentRectangle = new RectangleF(0, 40, Width, Height - 40);
-            var borderRectangle = new RectangleF(0, 40 - 24, Width, Height - (40 - 24));
+            var borderRectangle = new RectangleF(0, HEADER_HEIGHT - 24, Width, Height - (HEADER_HEIGHT - 24));
 
             var path = new GraphicsPath();
             if (_expanded)
@@ -257,16 +253,16 @@ namespace DorreDor.UserInterface.Controls
                         ControlPaint.DrawImageDisabled(pe.Graphics, disabledIcon, 2, 8, SystemColors.Control);
                 // The text starts after the 32 px icon and 4 px of padding on each side. It stops
                 // before the 24 px chevron area. For Width 200 this gives x 40 and width 136.
-                contentTextRect = new RectangleF(4 + 32 + 4, 40 - 24, Width - (32 + 4 + 24 + 4), 24);
+                contentTextRect = new RectangleF(4 + 32 + 4, HEADER_HEIGHT - 24, Width - (32 + 4 + 24 + 4), 24);
             }
             else
-                contentTextRect = new RectangleF(8, 40 - 24, Width - 24, 24);
+                contentTextRect = new RectangleF(8, HEADER_HEIGHT - 24, Width - 24, 24);
 
             if (Enabled)
                 pe.Graphics.DrawImage(_expanded
 					? _highlighted ? DorreDor.UserInterface.Controls.Expanding_Group_Controls.ControlImages.SpecialChevronUpHighlight : DorreDor.UserInterface.Controls.Expanding_Group_Controls.ControlImages.SpecialChevronUp
 					: _highlighted ? DorreDor.UserInterface.Controls.Expanding_Group_Controls.ControlImages.SpecialChevronDownHighlight : DorreDor.UserInterface.Controls.Expanding_Group_Controls.ControlImages.SpecialChevronDown,
-              new Rectangle(Width - 24, 40 - 24 + 3, 21, 21));
+              new Rectangle(Width - 24, HEADER_HEIGHT - 24 + 3, 21, 21));
 
             if (Enabled)
                 using (SolidBrush textBrush = _highlighted
@@ -289,7 +285,7 @@ namespace DorreDor.UserInterface.Controls
 			base.OnMouseMove(e);
 			bool redraw = false;
 
-            if (e.Y >= 40 - 24 && e.Y < HEADER_HEIGHT)
+            if (e.Y >= HEADER_HEIGHT - 24 && e.Y < HEADER_HEIGHT)
 			{
 				Cursor.Current = Cursors.Hand;
 				if(!_highlighted)
@@ -321,7 +317,7 @@ namespace DorreDor.UserInterface.Controls
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
             base.OnMouseDown(e);
-            if (e.Y < 40 - 24 || e.Y >= HEADER_HEIGHT)
+            if (e.Y < HEADER_HEIGHT - 24 || e.Y >= HEADER_HEIGHT)
                 return;
 
             _expanded = !_expanded;
@@ -360,7 +356,7 @@ namespace DorreDor.UserInterface.Controls
 			{
 				// Must be captured before Height becomes 40, or expanding would restore 40.
 				_height = Height;
-                Height = 40;
+                Height = HEADER_HEIGHT;
                 OnCollapsed(new EventArgs());
                 HideChildControls();
 			}
@@ -493,7 +489,7 @@ namespace DorreDor.UserInterface.Controls
             stringFmt.Trimming = StringTrimming.EllipsisCharacter;
             stringFmt.FormatFlags = StringFormatFlags.NoWrap;
             // Same band as the painted header: y 16, height 24.
-            var brushRectangle = new RectangleF(0, 40 - 24, Width, 24);
+            var brushRectangle = new RectangleF(0, HEADER_HEIGHT - 24, Width, 24);
             if (Enabled)
             {
 #pragma warning disable 0618
