@@ -119,11 +119,8 @@ namespace DorreDor.UserInterface.Controls
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-			GraphicsPath p = new GraphicsPath();
-			p.Dispose();
-			// Replaces the path created above. The 40x40 frame at (5,5) leaves a 4 px margin round
-			// the 32x32 icon drawn at (9,9).
-			p = Paths.RoundedRectangle((RectangleF) new Rectangle(5, 5, 40, 40), 3, 1, Corner.All);
+			// The 40x40 frame at (5,5) leaves a 4 px margin round the 32x32 icon drawn at (9,9).
+			GraphicsPath p = Paths.RoundedRectangle(new Rectangle(5, 5, 40, 40), 3, 1, Corner.All);
 
 			if (_highlighted)
 				using (SolidBrush b = new SolidBrush(Color.Orange))
