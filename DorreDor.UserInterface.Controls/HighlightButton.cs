@@ -148,9 +148,9 @@ namespace DorreDor.UserInterface.Controls
 
 					// The disabled path always copies the top-left 24x24 source pixels into a
 					// 24x24 area, whatever the image size.
-					Rectangle rect2 = new Rectangle (4,(Height-_image.Height) /2,24,24);
+					Rectangle iconRect = new Rectangle (4,(Height-_image.Height) /2,24,24);
 					
-					pe.Graphics.DrawImage(_image,rect2,0,0,24,24,GraphicsUnit.Pixel,imageAtt);
+					pe.Graphics.DrawImage(_image,iconRect,0,0,24,24,GraphicsUnit.Pixel,imageAtt);
 					
 					imageAtt.Dispose ();
 				}
