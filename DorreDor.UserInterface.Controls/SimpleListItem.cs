@@ -70,7 +70,7 @@ namespace DorreDor.UserInterface.Controls
 			this.picMain.Size = new System.Drawing.Size(32, 32);
 			this.picMain.TabIndex = 0;
 			this.picMain.TabStop = false;
-			this.picMain.DoubleClick += new System.EventHandler(OnDoublelick);
+			this.picMain.DoubleClick += new System.EventHandler(OnDoubleClick);
 			this.picMain.Click += new System.EventHandler(this.OnClick);
 			picMain.MouseDown += new MouseEventHandler(OnMouseDown);
 			picMain.MouseMove += new MouseEventHandler(HandleMouseMove);
@@ -88,7 +88,7 @@ namespace DorreDor.UserInterface.Controls
 			this.lblName.Size = new System.Drawing.Size(40, 14);
 			this.lblName.TabIndex = 1;
 			this.lblName.Text = "Name";
-			this.lblName.DoubleClick += new System.EventHandler(OnDoublelick);
+			this.lblName.DoubleClick += new System.EventHandler(OnDoubleClick);
 			this.lblName.Click += new System.EventHandler(this.OnClick);
 			this.lblName.MouseDown += new MouseEventHandler(OnMouseDown);
 			this.lblName.MouseMove += new MouseEventHandler(HandleMouseMove);
@@ -106,7 +106,7 @@ namespace DorreDor.UserInterface.Controls
 			this.lblDescription.Size = new System.Drawing.Size(276, 13);
 			this.lblDescription.TabIndex = 2;
 			this.lblDescription.Text = "Description... Description... Description... Description...";
-			this.lblDescription.DoubleClick += new System.EventHandler(OnDoublelick);
+			this.lblDescription.DoubleClick += new System.EventHandler(OnDoubleClick);
 			this.lblDescription.Click += new System.EventHandler(this.OnClick);
 			this.lblDescription.MouseDown += new MouseEventHandler(OnMouseDown);
 			this.lblDescription.MouseMove += new MouseEventHandler(HandleMouseMove);
@@ -121,7 +121,7 @@ namespace DorreDor.UserInterface.Controls
 			this.lblHeader.TabStop = true;
 			this.lblHeader.Value = "<p style=\"text-align:Right\"><span style=\"color:Gray; font-style:italic\">(£10.00 - 10%)</span> 12.00</p>";
 			this.lblHeader.MouseDown += new MouseEventHandler(OnMouseDown);
-			this.lblHeader.DoubleClick += new System.EventHandler(OnDoublelick);
+			this.lblHeader.DoubleClick += new System.EventHandler(OnDoubleClick);
 			this.lblHeader.MouseMove += new MouseEventHandler(HandleMouseMove);
 			this.lblHeader.Click += new System.EventHandler(this.OnClick);
 			// 
@@ -140,7 +140,7 @@ namespace DorreDor.UserInterface.Controls
 			this.lblVoid.Text = "Void";
 			this.lblVoid.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 			this.lblVoid.Visible = false;
-			this.lblVoid.DoubleClick += new System.EventHandler(OnDoublelick);
+			this.lblVoid.DoubleClick += new System.EventHandler(OnDoubleClick);
 			this.lblVoid.Click += new System.EventHandler(this.OnClick);
 			this.lblVoid.MouseDown += new MouseEventHandler(OnMouseDown);
 			this.lblVoid.MouseMove += new MouseEventHandler(HandleMouseMove);
@@ -182,7 +182,7 @@ namespace DorreDor.UserInterface.Controls
 			if (!_suspendEvents)
 				base.OnClick (e);
 		}
-		private void OnDoublelick(object sender, System.EventArgs e)
+		private void OnDoubleClick(object sender, System.EventArgs e)
 		{
 			base.OnDoubleClick (e);
 		}
