@@ -19,11 +19,11 @@ namespace DorreDor.UserInterface.Controls
 			get
 			{
 				GroupItem groupItem = null;
-				foreach(GroupItem ygGroup in this)
+				foreach(GroupItem item in this)
 				{
-					if(ygGroup.Id == id)
+					if(item.Id == id)
 					{
-						groupItem = ygGroup;
+						groupItem = item;
 						break;
 					}
 				}

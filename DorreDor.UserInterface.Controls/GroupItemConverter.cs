@@ -32,7 +32,7 @@ namespace DorreDor.UserInterface.Controls
 
          if (destinationType == typeof(InstanceDescriptor))
          {
-            GroupItem GroupItem = (GroupItem)value;
+            GroupItem groupItem = (GroupItem)value;
 
             Type type = typeof(GroupItem);
             // The constructor's parameter order must match the argument array below, or generated
@@ -43,7 +43,7 @@ namespace DorreDor.UserInterface.Controls
             return    new InstanceDescriptor(
                constructorInfo, 
                new object[] { 
-				GroupItem.GroupTitle,GroupItem.Id});
+				groupItem.GroupTitle,groupItem.Id});
          }
          return base.ConvertTo(context, culture, value, destinationType);
       }
