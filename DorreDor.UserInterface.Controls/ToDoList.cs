@@ -50,7 +50,7 @@ namespace DorreDor.UserInterface.Controls
 		#endregion
 		#region Methods
 		#region Draw
-		protected override void OnDrawItem(DrawItemEventArgs e, ListItem dr)
+		protected override void OnDrawItem(DrawItemEventArgs e, ListItem item)
 		{
 			Brush brushBack, brushText, brushDim, brushAlert;
 			brushBack = SystemBrushes.Window;
@@ -83,11 +83,11 @@ namespace DorreDor.UserInterface.Controls
 			// Inset by Buffer on every side. The icon is drawn at the inset corner and text starts
 			// LeftPos further right.
 			rcDraw.Inflate(-Buffer, -Buffer);
-			DrawValues(e.Graphics, rcDraw, brushText, brushDim, brushAlert, dr);
-			DrawIcon(e.Graphics, (int)rcDraw.Left, (int)rcDraw.Top, dr);
+			DrawValues(e.Graphics, rcDraw, brushText, brushDim, brushAlert, item);
+			DrawIcon(e.Graphics, (int)rcDraw.Left, (int)rcDraw.Top, item);
 		}
 
-		private void DrawValues(Graphics g, RectangleF rc, Brush brushText, Brush brushDim, Brush brushAlert, ListItem dr)
+		private void DrawValues(Graphics g, RectangleF rc, Brush brushText, Brush brushDim, Brush brushAlert, ListItem item)
 		{
 			// One line tall. The second line moves down by Font.Height + 2. For example, a 300 px
 			// row inset to 292 gives text width 270, then 180 once the right column shows.
@@ -100,68 +100,68 @@ namespace DorreDor.UserInterface.Controls
 			}
 
 			Font f = this.Font;
-			if (dr.New) f = new Font(this.Font, FontStyle.Bold);
+			if (item.New) f = new Font(this.Font, FontStyle.Bold);
 			// Overdue items draw every line in the alert colour, which becomes highlight text on a
 			// focused selection.
-			if (dr.Alarmed)
+			if (item.Alarmed)
 			{
 				brushText = brushAlert;
 				brushDim = brushAlert;
 			}
-			g.DrawString(dr.Name, f, brushText, rcDraw, m_formatEllipsis);
+			g.DrawString(item.Name, f, brushText, rcDraw, m_formatEllipsis);
 			rcDraw.Y += Font.Height + 2;
-			g.DrawString(dr.Description, f, brushDim, rcDraw, m_formatEllipsis);
+			g.DrawString(item.Description, f, brushDim, rcDraw, m_formatEllipsis);
 
 			if (rc.Width > DrawRightSideWidth)
 			{
 				// Right-aligned at rc.Right, so it grows leftward into the space kept by
 				// RightBuffer.
-				g.DrawString(dr.Date, f, brushDim, rc.Right, rc.Top, m_formatRight);
-				g.DrawString(dr.Footer, f, brushText, rc.Right, rc.Top + Font.Height + 2, m_formatRight);
+				g.DrawString(item.Date, f, brushDim, rc.Right, rc.Top, m_formatRight);
+				g.DrawString(item.Footer, f, brushText, rc.Right, rc.Top + Font.Height + 2, m_formatRight);
 			}
-			if (dr.New) f.Dispose();
+			if (item.New) f.Dispose();
 		}
 		
-		private void DrawIcon(Graphics g, int x, int y, ListItem dr)
+		private void DrawIcon(Graphics g, int x, int y, ListItem item)
 		{
-			if (dr.Type == ListItemType.SMS)
+			if (item.Type == ListItemType.SMS)
 			{
-				if (dr.New)
+				if (item.New)
 					imageList.Draw(g, x, y, (int) ItemIcon.NewSMS);
 				else
 					imageList.Draw(g, x, y, (int) ItemIcon.OpenedSMS);
 			} 
-			else if (dr.Type == ListItemType.ReminderSMS)
+			else if (item.Type == ListItemType.ReminderSMS)
 			{
-				if (dr.Alarmed)
+				if (item.Alarmed)
 					imageList.Draw(g, x, y, (int) ItemIcon.Mobile);
 				else
 					imageList.Draw(g, x, y, (int) ItemIcon.Mobile);
 			}
-			else if (dr.Type == ListItemType.ReminderLetter)
+			else if (item.Type == ListItemType.ReminderLetter)
 			{
-				if (dr.Alarmed)
+				if (item.Alarmed)
 					imageList.Draw(g, x, y, (int) ItemIcon.Mail);
 				else
 					imageList.Draw(g, x, y, (int) ItemIcon.Mail);
 			}
-			else if (dr.Type == ListItemType.ReminderPhoneCall)
+			else if (item.Type == ListItemType.ReminderPhoneCall)
 			{
-				if (dr.Alarmed)
+				if (item.Alarmed)
 					imageList.Draw(g, x, y, (int) ItemIcon.Phone);
 				else
 					imageList.Draw(g, x, y, (int) ItemIcon.Phone);
 			}
-			else if (dr.Type == ListItemType.PostIt)
+			else if (item.Type == ListItemType.PostIt)
 			{
-				if (dr.Private)
+				if (item.Private)
 					imageList.Draw(g, x, y, (int) ItemIcon.PostItPrivate);
 				else
 					imageList.Draw(g, x, y, (int) ItemIcon.PostIt);
 			}
-			else if (dr.Type == ListItemType.ReminderEmail)
+			else if (item.Type == ListItemType.ReminderEmail)
 			{
-				if (dr.Private)
+				if (item.Private)
 					imageList.Draw(g, x, y, (int) ItemIcon.EMail);
 				else
 					imageList.Draw(g, x, y, (int) ItemIcon.EMail);
