@@ -1452,7 +1452,6 @@ namespace DorreDor.UserInterface.Controls
 			// Create a solid brush.
 			SolidBrush drawBrush = new SolidBrush (Color.Snow);
 			// Set format of string. Center the text   
-			PointF drawPoint = new PointF (75.0F, 7.0F);
 			StringFormat stringFormat = new StringFormat ();
 			stringFormat.Alignment = StringAlignment.Center;
 			stringFormat.LineAlignment = StringAlignment.Center;
@@ -1517,26 +1516,26 @@ namespace DorreDor.UserInterface.Controls
 		{
 			
 			PictureBox weekClicked = (PictureBox)sender;
-			DateTime dateOfLabel = (DateTime) weekClicked.Tag;
-			if (selectedDates.IsSelected (dateOfLabel,true))
+			DateTime dateOfWeek = (DateTime) weekClicked.Tag;
+			if (selectedDates.IsSelected (dateOfWeek,true))
 			{
-				SelectedDate unselectedDate  = selectedDates.Item (dateOfLabel);
+				SelectedDate unselectedDate  = selectedDates.Item (dateOfWeek);
 				unselectedDate.SelectWeek = false;
 				unselectedDate.IsSelected = false;
 				weekClicked.Image = picUnSelectedImage.Image;
 				weekClicked.Invalidate ();
-				RaiseWeekUnselected (unselectedDate, dateOfLabel);
+				RaiseWeekUnselected (unselectedDate, dateOfWeek);
 			}
 			else
 			{
 				if (showFutureDatesOnly)
 				{
-					if (DateTime.Compare(dateOfLabel, DateTime.Now.Date) < 0)
+					if (DateTime.Compare(dateOfWeek, DateTime.Now.Date) < 0)
 						return;
 				}
-				SelectedDate selectedDate = selectedDates.Item (dateOfLabel);
+				SelectedDate selectedDate = selectedDates.Item (dateOfWeek);
 				if (selectedDate == null)
-					selectedDate = selectedDates.Add (dateOfLabel);
+					selectedDate = selectedDates.Add (dateOfWeek);
 				// The week flag lives on the entry for the row's Monday, separate from that date's
 				// own selection flag. Selecting the week clears the single-date flag on that
 				// Monday, and unselecting clears both.
@@ -1544,7 +1543,7 @@ namespace DorreDor.UserInterface.Controls
 				selectedDate.SelectWeek = true;
 				weekClicked.Image = picSelectedImage.Image;
 				weekClicked.Invalidate ();
-				RaiseWeekSelected (selectedDate, dateOfLabel);
+				RaiseWeekSelected (selectedDate, dateOfWeek);
 			}
 			
 			int weekIndex = GetIndexFromPicturebox (weekClicked);
@@ -1579,12 +1578,12 @@ namespace DorreDor.UserInterface.Controls
 			}
 			
 			labelClicked.Refresh ();
-			int index = GetIndexFromDay (dayOfWeek);
+			int column = GetIndexFromDay (dayOfWeek);
 			Label lblChanged;
 			// Monday walks cells 1, 8, 15, 22, 29 and 36, which repaints the whole column.
-			for (int column=index;column <=42 ; column = column + 7)
+			for (int index=column;index <=42 ; index = index + 7)
 			{
-				lblChanged = GetLabelFromIndex (column);
+				lblChanged = GetLabelFromIndex (index);
 				if (lblChanged != null)
 					lblChanged.Invalidate ();
 			}
@@ -1650,27 +1649,26 @@ namespace DorreDor.UserInterface.Controls
 			}
 			Color firstColor = Color.Bisque;
 			Color secondColor = Color.AntiqueWhite;
-			Color pen = Color.Peru;
+			Color penColor = Color.Peru;
 			// A weekday or week selection takes visual precedence over a single-date selection on
 			// the same cell.
 			if (daySelected || weekSelected)
 			{
 				firstColor = Color.LightSteelBlue;
 				secondColor= Color.WhiteSmoke;
-				pen = Color.LightSteelBlue;
+				penColor = Color.LightSteelBlue;
 			}
 			Rectangle rect = new Rectangle (0, 0, labelToDraw.Size.Width - 1, labelToDraw.Size.Height - 1);
 			LinearGradientBrush myBrush = new LinearGradientBrush(rect,secondColor, firstColor,90,true);
 			e.Graphics.FillRectangle (myBrush, rect);
 			rect = new Rectangle (0, 0, labelToDraw.Size.Width - 1, labelToDraw.Size.Height - 1);
 			//Pen for the borders of the rectangle
-			Pen penColor = new Pen(pen , 1);
-			e.Graphics.DrawRectangle(penColor, rect);
+			Pen borderPen = new Pen(penColor , 1);
+			e.Graphics.DrawRectangle(borderPen, rect);
 			String str = labelToDraw.Text;
 			Font myFont = labelToDraw.Font;	
 			// Create a solid brush.
 			SolidBrush drawBrush = new SolidBrush (Color.Black);
-			PointF drawPoint = new PointF (0.0f, 0.0f);
 			// Set format of string. Center the text   
 			rect = new Rectangle (0, 0, labelToDraw.Size.Width, labelToDraw.Size.Height);
 			StringFormat stringFormat = new StringFormat ();
@@ -1680,7 +1678,7 @@ namespace DorreDor.UserInterface.Controls
 				rect,
 				stringFormat);
 			myBrush.Dispose ();
-			penColor.Dispose ();
+			borderPen.Dispose ();
 			drawBrush.Dispose ();
 			stringFormat.Dispose ();
 			DrawLabelFocusRectangle (labelToDraw, e);
@@ -1733,8 +1731,8 @@ namespace DorreDor.UserInterface.Controls
 				Color.Bisque,Color.AntiqueWhite,90,true);
 			e.Graphics.FillRectangle (myBrush, rect);
 			rect = new Rectangle (0, 0, labelToDraw.Size.Width - 2, labelToDraw.Size.Height - 2);
-			Pen penColor = new Pen(Color.Peru, 1);
-			e.Graphics.DrawRectangle(penColor, rect);
+			Pen borderPen = new Pen(Color.Peru, 1);
+			e.Graphics.DrawRectangle(borderPen, rect);
 			String str = labelToDraw.Text;
 			Font myFont = labelToDraw.Font;	
 			// Create a solid brush.
@@ -1746,7 +1744,7 @@ namespace DorreDor.UserInterface.Controls
 				rect,
 				stringFormat);
 			myBrush.Dispose ();
-			penColor.Dispose ();
+			borderPen.Dispose ();
 			drawBrush.Dispose ();
 			stringFormat.Dispose ();
 		}
@@ -1800,7 +1798,7 @@ namespace DorreDor.UserInterface.Controls
 		{
 			// The index comes from the designer name "lblDayNN", so renaming a date label breaks
 			// keyboard navigation.
-			int lastFocusedLabel = GetIndexFromLabel (this.focusedLabel);
+			int focusedIndex = GetIndexFromLabel (this.focusedLabel);
 			Label labelToRefresh = this.focusedLabel;
 			// This echoes the name of the last key released.
 			txtCursorKeys.Text =  e.KeyCode.ToString();
@@ -1810,36 +1808,36 @@ namespace DorreDor.UserInterface.Controls
 					// Up and Down wrap within the same column. Cell 3 goes up to 38, and cell 40
 					// goes down to 5. Left from 1 goes to 42, and Right from 42 goes to 1. Arrow
 					// moves never change the displayed month and never raise FocusChanged.
-					lastFocusedLabel =lastFocusedLabel - 7;
-					if (lastFocusedLabel < 1)
-						lastFocusedLabel = 42 + lastFocusedLabel;
-					focusedLabel = GetLabelFromIndex (lastFocusedLabel);
+					focusedIndex =focusedIndex - 7;
+					if (focusedIndex < 1)
+						focusedIndex = 42 + focusedIndex;
+					focusedLabel = GetLabelFromIndex (focusedIndex);
 					labelToRefresh.Invalidate ();
 					focusedLabel.Invalidate ();
 					break;
 				case Keys.Down :
-					lastFocusedLabel = lastFocusedLabel + 7;
-					if (lastFocusedLabel > 42)
-						lastFocusedLabel = lastFocusedLabel - 42;
-					focusedLabel = GetLabelFromIndex (lastFocusedLabel);
+					focusedIndex = focusedIndex + 7;
+					if (focusedIndex > 42)
+						focusedIndex = focusedIndex - 42;
+					focusedLabel = GetLabelFromIndex (focusedIndex);
 					labelToRefresh.Invalidate ();
 					focusedLabel.Invalidate ();
 					break;
 
 				case Keys.Left :
-					lastFocusedLabel--;
-					if (lastFocusedLabel < 1)
-						lastFocusedLabel = 42;
-					focusedLabel = GetLabelFromIndex (lastFocusedLabel);
+					focusedIndex--;
+					if (focusedIndex < 1)
+						focusedIndex = 42;
+					focusedLabel = GetLabelFromIndex (focusedIndex);
 					labelToRefresh.Invalidate ();
 					focusedLabel.Invalidate ();
 					break;
 
 				case Keys.Right :
-					lastFocusedLabel++;
-					if (lastFocusedLabel > 42)
-						lastFocusedLabel  = 1;
-					focusedLabel = GetLabelFromIndex (lastFocusedLabel);
+					focusedIndex++;
+					if (focusedIndex > 42)
+						focusedIndex  = 1;
+					focusedLabel = GetLabelFromIndex (focusedIndex);
 					labelToRefresh.Invalidate ();
 					focusedLabel.Invalidate ();
 					break;
@@ -1852,21 +1850,21 @@ namespace DorreDor.UserInterface.Controls
 		private int GetIndexFromLabel (Label LabelToParse)
 		{
 			String name  = LabelToParse.Name;
-			string str  = name.Replace ("lblDay","");
+			string suffix  = name.Replace ("lblDay","");
 			int index  = -1;
 			// Any suffix that is not two characters gives -1. A two-character suffix that is not
 			// numeric makes Convert.ToInt16 throw.
-			if (str.Length ==2)
-				index = Convert.ToInt16 (str);
+			if (suffix.Length ==2)
+				index = Convert.ToInt16 (suffix);
 			return index;
 		}
 		private int GetIndexFromPicturebox (PictureBox pictureBoxToParse)
 		{
 			String name  = pictureBoxToParse.Name;
-			string str  = name.Replace ("picWeek","");
+			string suffix  = name.Replace ("picWeek","");
 			int index  = -1;
-			if (str.Length ==2)
-				index = Convert.ToInt16 (str);
+			if (suffix.Length ==2)
+				index = Convert.ToInt16 (suffix);
 			return index;
 		}
 		#region Version 4
