@@ -156,7 +156,7 @@ namespace DorreDor.UserInterface.Controls
 
 		private void PaintHeader(PaintEventArgs pe)
 		{
-			System.Drawing.Drawing2D.GraphicsPath roundedHeader = DorreDor.UserInterface.Paths.RoundedRectangle((RectangleF)headerRectangle, 5, 1, Corner.TopLeft|Corner.TopRight); 
+			System.Drawing.Drawing2D.GraphicsPath roundedHeader = DorreDor.UserInterface.Paths.RoundedRectangle(headerRectangle, 5, 1, Corner.TopLeft|Corner.TopRight); 
 			pe.Graphics.FillPath(headerBrush, roundedHeader);
 			string monthText = this.monthToDisplay.ToString("MMMM yyyy");
 			StringFormat strFormat = new StringFormat();
@@ -446,14 +446,14 @@ namespace DorreDor.UserInterface.Controls
 			}
 			else
 			{
-				int xx = e.X - this.dayStartingLeft;
-				if (xx < 0 || xx >= widthPerDay*7) return;
-				int yy = e.Y - this.dayStartingTop;
+				int gridX = e.X - this.dayStartingLeft;
+				if (gridX < 0 || gridX >= widthPerDay*7) return;
+				int gridY = e.Y - this.dayStartingTop;
 				// Clicks left of or beyond the seven columns, or below the six rows, are ignored.
-				if (yy < 0 || yy >= 6*15) return;
+				if (gridY < 0 || gridY >= 6*DAY_HEIGHT) return;
 			
-				int row = yy/DAY_HEIGHT;
-				int col = xx/this.widthPerDay;
+				int row = gridY/DAY_HEIGHT;
+				int col = gridX/this.widthPerDay;
 			
 				// Cells count from firstDayDisplayed, row by row. For example, with 21 px columns
 				// starting at x 14 and rows at y 36, a click at 60, 70 gives column 2, row 2, cell
@@ -525,7 +525,7 @@ namespace DorreDor.UserInterface.Controls
 			if (todayElipsePen != null) todayElipsePen.Dispose();
 			if (highlightBrush != null) highlightBrush.Dispose();
 			// Small square used only as the gradient area of the selected-day ellipse.
-			Rectangle headerRect = new Rectangle(0, 0, DAY_WIDTH, DAY_WIDTH);
+			Rectangle highlightRect = new Rectangle(0, 0, DAY_WIDTH, DAY_WIDTH);
 			if (this.Enabled)
 			{
 				headerBrush = new LinearGradientBrush(this.headerRectangle, Infragistics.Win.Office2007ColorTable.Colors.OutlookNavPaneGroupHeaderGradientDark, 
@@ -535,7 +535,7 @@ namespace DorreDor.UserInterface.Controls
 				monthTextHighlight = new LinearGradientBrush(this.headerRectangle, Infragistics.Win.Office2007ColorTable.Colors.OutlookNavPaneHotSelectedGroupHeaderGradientDark, 
 					Infragistics.Win.Office2007ColorTable.Colors.OutlookNavPaneHotSelectedGroupHeaderGradientLight, 90.0f);      
 				todayElipsePen = new Pen(ControlPaint.Dark(Color.Orange, 0.01f), 2.0f);
-				highlightBrush = new LinearGradientBrush(headerRect, Color.Orange, ControlPaint.Light(Color.Orange), 215.0f);
+				highlightBrush = new LinearGradientBrush(highlightRect, Color.Orange, ControlPaint.Light(Color.Orange), 215.0f);
 			}
 			else
 			{
@@ -546,7 +546,7 @@ namespace DorreDor.UserInterface.Controls
 				monthTextHighlight = new LinearGradientBrush(this.headerRectangle, SystemColors.ControlDark, 
 					SystemColors.ControlDark, 90.0f);      
 				todayElipsePen = new Pen(ControlPaint.Dark(SystemColors.ControlDark, 0.01f), 2.0f);
-				highlightBrush = new LinearGradientBrush(headerRect, SystemColors.ControlDark, SystemColors.ControlDark, 215.0f);
+				highlightBrush = new LinearGradientBrush(highlightRect, SystemColors.ControlDark, SystemColors.ControlDark, 215.0f);
 			}
 		}
 
