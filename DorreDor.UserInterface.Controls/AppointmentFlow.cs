@@ -198,11 +198,11 @@ namespace DorreDor.UserInterface.Controls
 
 
             //Item Offset
-            float x = 3;
+            float x = MARGIN;
             float w = 0;
             float postAppointmentWidth = 0;
             float h = 0;
-            float barWidth = this.Height - 6;
+            float boxHeight = this.Height - (BAR_TOP * 2);
 
             //Recalulate the minute width
             this.CalculateMinuteWidth();
@@ -217,11 +217,11 @@ namespace DorreDor.UserInterface.Controls
                 // at the same x.
                 if (w > 0)
                 {
-                    RectangleF r = new RectangleF(x, 3, w, barWidth);
-                    RectangleF rBar = new RectangleF(x, 3, w, 22);
+                    RectangleF r = new RectangleF(x, BAR_TOP, w, boxHeight);
+                    RectangleF rBar = new RectangleF(x, BAR_TOP, w, BAR_HEIGHT);
                     // This is the lower white part below the 22px title bar; it starts at y 23 and
                     // gets 2px extra height so it overlaps the bottom border.
-                    RectangleF rWhite = new RectangleF(x, 23, w, barWidth - 22 + 2);
+                    RectangleF rWhite = new RectangleF(x, 23, w, boxHeight - BAR_HEIGHT + 2);
 
                     GraphicsPath gp = Paths.RoundedRectangle(r, 4, 1, Corner.All);
                     GraphicsPath gpBar = Paths.RoundedRectangle(rBar, 4, 1, Corner.Top);
@@ -359,27 +359,27 @@ namespace DorreDor.UserInterface.Controls
             if (r.Width == 0) return;
             float t = r.Top + 3;
             float b = r.Bottom - 3;
-            float ar = 25;
+            float headLength = 25;
 
-            float l = r.Top + r.Height / 2;
+            float middle = r.Top + r.Height / 2;
             // The arrowhead takes a fixed 25px at the right, so connectors narrower than that have
             // the shaft start point to the right of its end.
-            float w = r.Right - ar;
+            float headLeft = r.Right - headLength;
 
-            Brush bBrush2 = new LinearGradientBrush(r, Color.FromArgb(255, 255, 255), Color.FromArgb(190, 190, 190), LinearGradientMode.Horizontal);
+            Brush arrowBrush = new LinearGradientBrush(r, Color.FromArgb(255, 255, 255), Color.FromArgb(190, 190, 190), LinearGradientMode.Horizontal);
 
-            GraphicsPath edP = new GraphicsPath();
+            GraphicsPath arrowPath = new GraphicsPath();
 
 
-            edP.AddLine(r.Left, t, w, t);
-            edP.AddLine(w, t, w, r.Top);
-            edP.AddLine(w, r.Top, r.Right, l);
-            edP.AddLine(r.Right, l, w, r.Bottom);
-            edP.AddLine(w, r.Bottom, w, b);
-            edP.AddLine(w, b, r.Left, b);
-            edP.AddLine(r.Left, b, r.Left, t);
+            arrowPath.AddLine(r.Left, t, headLeft, t);
+            arrowPath.AddLine(headLeft, t, headLeft, r.Top);
+            arrowPath.AddLine(headLeft, r.Top, r.Right, middle);
+            arrowPath.AddLine(r.Right, middle, headLeft, r.Bottom);
+            arrowPath.AddLine(headLeft, r.Bottom, headLeft, b);
+            arrowPath.AddLine(headLeft, b, r.Left, b);
+            arrowPath.AddLine(r.Left, b, r.Left, t);
 
-            g.FillPath(bBrush2, edP);
+            g.FillPath(arrowBrush, arrowPath);
 
             Brush bWhite = new LinearGradientBrush(r, Color.FromArgb(190, 190, 190), Color.FromArgb(255, 255, 255), LinearGradientMode.Horizontal);
 
@@ -389,23 +389,23 @@ namespace DorreDor.UserInterface.Controls
             // Anti-aliasing is turned on only for the arrow outline and then restored, so the bars
             // are drawn with the default mode.
             g.SmoothingMode = SmoothingMode.AntiAlias;
-                g.DrawPath(wPen, edP);
+                g.DrawPath(wPen, arrowPath);
             g.SmoothingMode = SmoothingMode.Default;
 
 
-            String strIcon = item.PostAppointmentDelay.ToString() + " Mins";
+            String delayText = item.PostAppointmentDelay.ToString() + " Mins";
 
 
             SizeF textSize;
 
-            if (strIcon.Length == 0) textSize = g.MeasureString("X", this.Font);
-            else textSize = g.MeasureString(strIcon, this.Font);
+            if (delayText.Length == 0) textSize = g.MeasureString("X", this.Font);
+            else textSize = g.MeasureString(delayText, this.Font);
 
             // When the full label does not fit, only the number is drawn; it can still be trimmed
             // by the Character trimming below.
             if (textSize.Width > r.Width)
             {
-                strIcon = item.PostAppointmentDelay.ToString();
+                delayText = item.PostAppointmentDelay.ToString();
             }
 
             StringFormat sf = new StringFormat();
@@ -414,12 +414,12 @@ namespace DorreDor.UserInterface.Controls
             sf.FormatFlags = StringFormatFlags.NoWrap;
             sf.Trimming = StringTrimming.Character;
 
-            g.DrawString(strIcon, this.Font, SystemBrushes.ControlDarkDark, r, sf);
+            g.DrawString(delayText, this.Font, SystemBrushes.ControlDarkDark, r, sf);
 
-            bBrush2.Dispose();
+            arrowBrush.Dispose();
             bWhite.Dispose();
             wPen.Dispose();
-            edP.Dispose();
+            arrowPath.Dispose();
             sf.Dispose();
 
         }
