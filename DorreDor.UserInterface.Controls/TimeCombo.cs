@@ -117,30 +117,30 @@ namespace DorreDor.UserInterface.Controls
             int startTimeMinutes = _startTime.Hour * 60 + minuteStart;
            
             int duration = 0;
-            string s1 = "";
+            string entry = "";
 
-            int tempStartHour = _startTime.Hour;
-            if (!_restrictTime) tempStartHour = 0;
-            for (int hour = tempStartHour; hour < 24; hour++)
+            int firstHour = _startTime.Hour;
+            if (!_restrictTime) firstHour = 0;
+            for (int hour = firstHour; hour < 24; hour++)
             {
-                s1 = "";
+                entry = "";
                 // Interval must be positive, because zero or a negative step never ends this loop.
                 for (int minute = minuteStart; minute < 60; minute += _interval)
                 {
                     if (TimeBeforeEnd(hour, minute))
                     {
                         if (Library.Format.Use24HourClock)
-                            s1 = hour.ToString("00") + _timeSeparator + minute.ToString("00");
+                            entry = hour.ToString("00") + _timeSeparator + minute.ToString("00");
                         else
                         {
                             if (hour < 12)
-                                s1 = hour.ToString("0") + _timeSeparator + minute.ToString("00") + "am";
+                                entry = hour.ToString("0") + _timeSeparator + minute.ToString("00") + "am";
                             else
                             {
                                 if (hour == 12)
-                                    s1 = hour.ToString("0") + _timeSeparator + minute.ToString("00") + "pm";
+                                    entry = hour.ToString("0") + _timeSeparator + minute.ToString("00") + "pm";
                                 else
-                                    s1 = (hour - 12).ToString("0") + _timeSeparator + minute.ToString("00") + "pm";
+                                    entry = (hour - 12).ToString("0") + _timeSeparator + minute.ToString("00") + "pm";
                             }
                         }
                         if (_includeDuration)
@@ -148,10 +148,10 @@ namespace DorreDor.UserInterface.Controls
                             // Minutes since the start's time of day. A start of 9:05 with an entry
                             // of 10:15 gives 70, shown as "1 hrs 10 mins".
                             duration = (hour * 60 + minute) - (_startTime.Hour*60 + _startTime.Minute);
-                            s1 = s1 + " (" + FormatMinutes(duration) + ")";
+                            entry = entry + " (" + FormatMinutes(duration) + ")";
                         }
 
-                        this.Items.Add(s1);
+                        this.Items.Add(entry);
                     }
                 }
 
@@ -191,10 +191,10 @@ namespace DorreDor.UserInterface.Controls
             }
             else
             {
-                int d1 = minutes - hours * 60;
+                int remainingMinutes = minutes - hours * 60;
                 ret =  hours.ToString() + " hrs";
-                if (d1 != 0)
-                   ret = ret + " " +  d1.ToString() + " mins";
+                if (remainingMinutes != 0)
+                   ret = ret + " " +  remainingMinutes.ToString() + " mins";
 
             }
 
@@ -203,11 +203,10 @@ namespace DorreDor.UserInterface.Controls
 
         protected override void OnSelectionChanged(System.EventArgs args)
         {
-            string s1 = this.Text;
             // The text is split on ':', not on _timeSeparator. It needs exactly one colon, one or
             // two hour digits and at least two minute characters; otherwise the selected time
             // stays as it is. A duration suffix holds no colon, so it passes.
-            string[] strings = s1.Split(':');
+            string[] strings = this.Text.Split(':');
             if (strings.Length != 2) return;
             if (strings[0].Length == 0 || strings[0].Length > 2) return;
             if (strings[1].Length < 2) return;
@@ -307,15 +306,15 @@ namespace DorreDor.UserInterface.Controls
 
         private void DisplaySelectedTime()
         {
-            string s1 = Library.Format.FormatTimeForDisplay(_selectedTime);
+            string text = Library.Format.FormatTimeForDisplay(_selectedTime);
             if (_includeDuration)
             {
                 // Dates are ignored; only the two times of day are compared.
                 int dur = _selectedTime.Hour * 60 + _selectedTime.Minute;
                 dur -= _startTime.Hour * 60 + _startTime.Minute;
-                s1 = s1 + " (" + FormatMinutes(dur) + ")";
+                text = text + " (" + FormatMinutes(dur) + ")";
             }
-            this.Text = s1;
+            this.Text = text;
         }
 
         private void SetSelectedTime(System.DateTime time)
@@ -338,8 +337,7 @@ namespace DorreDor.UserInterface.Controls
             try
             {
                 base.OnTextChanged(e);
-                string s1 = this.Text;
-                string[] strings = s1.Split(':');
+                string[] strings = this.Text.Split(':');
                 if (strings.Length != 2) return;
                 if (strings[0].Length == 0 || strings[0].Length > 2) return;
                 if (strings[1].Length < 2) return;
