@@ -381,7 +381,7 @@ namespace DorreDor.UserInterface.Controls
             // Images are laid out at least 16 px square.
             int MaxImageWidth = 16;
 
-            //step 1. get the size of the images
+            //get the size of the images
 			foreach(ImageItem item in _images) 
 			{
 				//text size
@@ -412,7 +412,7 @@ namespace DorreDor.UserInterface.Controls
 			}
 
 			//now we know how big our images are, and how they are laid out, how many can we fit in?
-			_imagesPerRow = Convert.ToInt32((this.ClientRectangle.Width-MARGIN)/(imageWidth+MARGIN));
+			_imagesPerRow = (this.ClientRectangle.Width-MARGIN)/(imageWidth+MARGIN);
 			#region calculate layout and set locations
 
 			int row=0;
