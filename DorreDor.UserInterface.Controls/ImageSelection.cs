@@ -397,22 +397,22 @@ namespace DorreDor.UserInterface.Controls
 			g.Dispose();
 			            
 			//add a bit of surround for bounding border
-			int imageWidth = MaxImageWidth + 2;
+			int cellWidth = MaxImageWidth + 2;
 			// The cell height also uses the widest image width, so images are drawn square.
-			int imageHeight = MaxImageWidth + 2;
+			int cellHeight = MaxImageWidth + 2;
 
 			if (_textLocation == TextLocation.LeftOfImage) 
 			{
-				imageWidth = imageWidth + MaxTextWidth;
+				cellWidth = cellWidth + MaxTextWidth;
 			}
 			if (_textLocation == TextLocation.BelowImage)
 			{
-				imageHeight = imageHeight+textHeight;
-				if (MaxTextWidth > imageWidth) imageWidth = MaxTextWidth+2;
+				cellHeight = cellHeight+textHeight;
+				if (MaxTextWidth > cellWidth) cellWidth = MaxTextWidth+2;
 			}
 
 			//now we know how big our images are, and how they are laid out, how many can we fit in?
-			_imagesPerRow = (this.ClientRectangle.Width-MARGIN)/(imageWidth+MARGIN);
+			_imagesPerRow = (this.ClientRectangle.Width-MARGIN)/(cellWidth+MARGIN);
 			#region calculate layout and set locations
 
 			int row=0;
@@ -423,12 +423,12 @@ namespace DorreDor.UserInterface.Controls
 
 			int xPos = MARGIN;
 			int yPos = MARGIN;
-			Size itemSize = new Size(imageWidth,imageHeight);
+			Size itemSize = new Size(cellWidth,cellHeight);
 
 			foreach (ImageItem item in _images) 
 			{
 				//organise the borders
-				item.BorderRectangle = new Rectangle(xPos,yPos,imageWidth,imageHeight);
+				item.BorderRectangle = new Rectangle(xPos,yPos,cellWidth,cellHeight);
 
 				if (_textLocation == TextLocation.None) 
 				{
@@ -439,15 +439,15 @@ namespace DorreDor.UserInterface.Controls
 				if (_textLocation == TextLocation.LeftOfImage) 
 				{
 					item.ImageRectangle = new Rectangle(xPos+MaxTextWidth,yPos+borderWidth,MaxImageWidth,MaxImageWidth);
-					item.TextRectangle = new Rectangle(xPos,yPos,MaxTextWidth,imageHeight);
+					item.TextRectangle = new Rectangle(xPos,yPos,MaxTextWidth,cellHeight);
 				}
 
 				if (_textLocation == TextLocation.BelowImage)
 				{
 					// Centres the image in the cell. With a 50 px cell and a 32 px image it starts
 					// 9 px in.
-					item.ImageRectangle = new Rectangle(xPos+((imageWidth-MaxImageWidth)/2),yPos+borderWidth,MaxImageWidth,MaxImageWidth);
-					item.TextRectangle = new Rectangle(xPos,yPos+MaxImageWidth+MARGIN,imageWidth,textHeight);
+					item.ImageRectangle = new Rectangle(xPos+((cellWidth-MaxImageWidth)/2),yPos+borderWidth,MaxImageWidth,MaxImageWidth);
+					item.TextRectangle = new Rectangle(xPos,yPos+MaxImageWidth+MARGIN,cellWidth,textHeight);
 				}
 
 				i++;
