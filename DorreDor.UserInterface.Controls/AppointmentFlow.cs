@@ -201,7 +201,6 @@ namespace DorreDor.UserInterface.Controls
             float x = MARGIN;
             float w = 0;
             float postAppointmentWidth = 0;
-            float h = 0;
             float boxHeight = this.Height - (BAR_TOP * 2);
 
             //Recalulate the minute width

@@ -114,8 +114,6 @@ namespace DorreDor.UserInterface.Controls
             // minuteStart is 65, so the start hour adds nothing.
             int minuteStart = _startTime.Minute + _interval;
             
-            int startTimeMinutes = _startTime.Hour * 60 + minuteStart;
-           
             int duration = 0;
             string entry = "";
 
